@@ -539,7 +539,7 @@ namespace CALRITRA.UI.UserContext
                 SettingsPropertyValueCollection valeurs = ((LocalFileSettingsProvider)CALRITRA.UI.UserContext.Properties.Settings.Default.Providers["LocalFileSettingsProvider"]).GetPropertyValues(CALRITRA.UI.UserContext.Properties.Settings.Default.Context, new SettingsPropertyCollection { CALRITRA.UI.UserContext.Properties.Settings.Default.Properties[name] });
 
                 // sortie si une valeur a été trouvée
-                if (valeurs != null && valeurs.Count > 0 && valeurs[name].PropertyValue != null)
+                if (valeurs != null && valeurs.Count > 0 && valeurs[name].PropertyValue != null && !valeurs[name].UsingDefaultValue)
                 {
                     // The loaded value is cached in PropertyValues so later reads of this name
                     // skip the provider.

@@ -38,18 +38,18 @@ namespace CALRITRA.Applications.Maileva
         const int SQL_SUCCESS = 0;
 
         [DllImport("ODBC32.dll")]
-        private static extern short SQLAllocHandle(short HandleType, int InputHandle, ref int OutputHandle);
+        private static extern short SQLAllocHandle(short HandleType, IntPtr InputHandle, ref IntPtr OutputHandle);
 
         [DllImport("ODBC32.dll")]
-        private static extern short SQLSetEnvAttr(int EnvironmentHandle, int lAttribute, int Value, int StringLength);
+        private static extern short SQLSetEnvAttr(IntPtr EnvironmentHandle, int lAttribute, IntPtr Value, int StringLength);
 
         [DllImport("ODBC32.dll")]
-        private static extern short SQLFreeHandle(short HandleType, int handle);
+        private static extern short SQLFreeHandle(short HandleType, IntPtr handle);
 
         [DllImport("odbc32.dll")]
         private static extern short SQLDataSources
         (
-            int henv,
+            IntPtr henv,
             short fDirection,
             StringBuilder szDSN,
             short cbDSNMax,
@@ -63,7 +63,7 @@ namespace CALRITRA.Applications.Maileva
         private static extern int SQLGetDiagRec
         (
             short fHandleType,
-            int handle,
+            IntPtr handle,
             short iRecord,
             StringBuilder szSqlState,
             ref int pfNativeError,
@@ -148,13 +148,13 @@ namespace CALRITRA.Applications.Maileva
         private void loadStep1Properties()
         {
             // Noms de sources de données ODBC
-            int handle = 0;
-            short resultat = SQLAllocHandle(SQL_HANDLE_ENV, SQL_NULL_HANDLE, ref handle);
+            IntPtr handle = IntPtr.Zero;
+            short resultat = SQLAllocHandle(SQL_HANDLE_ENV, new IntPtr(SQL_NULL_HANDLE), ref handle);
             if (resultat == SQL_SUCCESS)
             {
                 // This declares ODBC 3 behaviour on the environment before any other call uses the
                 // handle, as ODBC expects.
-                resultat = SQLSetEnvAttr(handle, SQL_ATTR_ODBC_VERSION, SQL_OV_ODBC3, SQL_IS_INTEGER);
+                resultat = SQLSetEnvAttr(handle, SQL_ATTR_ODBC_VERSION, new IntPtr(SQL_OV_ODBC3), SQL_IS_INTEGER);
 
                 // Both buffers hold 256 characters, and their capacity is passed as the maximum
                 // length. Fresh builders are created for each name fetched.

@@ -282,6 +282,7 @@ namespace CALRITRA.Applications.Maileva
             this.updateController.UpdateLocationPassword = "UPDATE_PASSWORD";
             this.updateController.UpdateLocationUserName = "UPDATE_USER";
             this.updateController.UseHostAssemblyVersion = true;
+            this.updateController.CheckForUpdateCompleted += new Kjs.AppLife.Update.Controller.CheckForUpdateCompletedEventHandler(this.updateController_CheckForUpdateCompleted);
             // 
             // Main_Fill_Panel
             // 

@@ -16,6 +16,7 @@ using System.Net.Mail;
 using CALRITRA.Applications.Maileva.Properties;
 using Kjs.AppLife.Update.Controller;
 using Infragistics.Win.UltraWinCalcManager;
+using Resources = CALRITRA.Applications.Maileva.Properties.Resources;
 
 namespace CALRITRA.Applications.Maileva
 {
@@ -700,7 +701,7 @@ namespace CALRITRA.Applications.Maileva
                         row.Color = this.getBooleanValueMailevaMessage(message, "PAPER_OPTIONS", "PCOLOR_P");
                         row.InsertC6AdressPage = this.getBooleanValueMailevaMessage(message, "PAPER_OPTIONS", "PNEW_PGS");
                         row.NPAI = this.getBooleanValueMailevaMessage(message, "PAPER_OPTIONS", "PNPAI");
-                        row.PrintRecipientID = this.getStringValueMailevaMessage(message, "PAPER_OPTIONS", "PRINT_CLIENT_GID", "");
+                        row.PrintRecipientID = this.getBooleanValueMailevaMessage(message, "PAPER_OPTIONS", "PRINT_CLIENT_GID");
 
                         row.SenderAdress1 = "";
                         row.RecipientAdress1 = "";
