@@ -156,3 +156,12 @@ namespace Maileva.Tests
         }
     }
 }
+
+namespace Maileva.Tests
+{
+    static class ControlExtensions
+    {
+        /// <summary>Clic comme celui de l'utilisateur : lève l'événement Click du contrôle.</summary>
+        public static void ClickAsUser(this Control control) { Priv.Call(control, "OnClick", EventArgs.Empty); }
+    }
+}

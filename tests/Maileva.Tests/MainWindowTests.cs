@@ -1,0 +1,158 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CALRITRA.Applications.Maileva;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinStatusBar;
+using Infragistics.Win.UltraWinToolbars;
+using Xunit;
+
+namespace Maileva.Tests
+{
+    /// <summary>La fenêtre principale du programme, ouverte comme le fait Program.</summary>
+    public class MainWindowTests : IDisposable
+    {
+        readonly Main main;
+
+        public MainWindowTests()
+        {
+            Ui.Reset();
+            TestData.ClearRequests();
+            TestData.Add(
+                TestData.Request("REQ1", "DUPONT-01", new DateTime(2026, 3, 3, 10, 0, 0), "AC", 0, "12 rue Haute"),
+                TestData.Request("REQ2", "DURAND-02", new DateTime(2026, 3, 5, 9, 0, 0), "NAC", 1, "8 rue d'Orléans"),
+                TestData.Request("REQ3", "MARTIN-03", new DateTime(2026, 4, 1, 8, 0, 0), "OK", 0, "1 place Basse"));
+            TestData.Configure();
+            main = new Main(false);
+        }
+
+        /// <summary>Le contexte sauvé à la fermeture sert à la fenêtre suivante : les filtres sont remis à vide avant.</summary>
+        public void Dispose()
+        {
+            Priv.Get<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(main, "uccParameterDateFrom").Value = DateTime.MinValue;
+            Priv.Get<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(main, "uccParameterDateTo").Value = DateTime.MinValue;
+            Priv.Get<TextBox>(main, "uteParameterRecipient").Text = "";
+            Priv.Get<TextBox>(main, "uteParameterNumber").Text = "";
+            foreach (string status in new[] { "SEND", "AC", "NAC", "OK" })
+                ((StateButtonTool)tools.Tools["ParameterStatus" + status]).Checked = true;
+            if (!main.IsDisposed) main.Close();
+            Ui.Pump(() => main.IsDisposed || !main.Visible, 3000);
+        }
+
+        T field<T>(string name) { return Priv.Get<T>(main, name); }
+        UltraGrid grid { get { return field<UltraGrid>("ugRequests"); } }
+        UltraToolbarsManager tools { get { return field<UltraToolbarsManager>("utmMain"); } }
+        string panel(string key) { return field<UltraStatusBar>("usbStatusBar").Panels[key].Text; }
+
+        void open()
+        {
+            main.Show();
+            Ui.Pump(() => panel("Lines") != "");
+        }
+
+        void click(string key) { tools.PerformToolClick(tools.Tools[key]); }
+
+        [Fact]
+        public void StartShowsTheRequestsWithTheirTextsAndTheCount()
+        {
+            open();
+            Assert.Equal("3", panel("Lines"));
+            Assert.Equal("Annuler", Infragistics.Win.SupportDialogs.Resources.Customizer.GetCustomizedString("Button_Cancel"));
+            Assert.Equal("Accueil", tools.Ribbon.Tabs["Home"].Caption);
+            grid.PerformAction(UltraGridAction.LastRowInGrid);
+            Assert.Equal("3", panel("Line"));
+            Assert.Equal("Réalisée", grid.ActiveRow.Cells["Status"].Text);
+            Assert.Equal("Non", grid.ActiveRow.Cells["LockedRequest"].Text);
+        }
+
+        [Fact]
+        public void StatusBarButtonsMoveTheActiveRow()
+        {
+            open();
+            Control bar = field<UltraStatusBar>("usbStatusBar");
+            Action<string> press = key => bar.Controls.Cast<Control>().First(c => c.Name == "panel_" + key).ClickAsUser();
+            press("End");
+            Assert.Equal("3", panel("Line"));
+            press("Previous");
+            Assert.Equal("2", panel("Line"));
+            press("Begin");
+            press("Previous");
+            Assert.Equal("1", panel("Line"));
+            press("Next");
+            Assert.Equal("2", panel("Line"));
+        }
+
+        [Fact]
+        public void LockAndUnlockChangeTheFlagAfterConfirmationOnly()
+        {
+            open();
+            grid.PerformAction(UltraGridAction.FirstRowInGrid);
+            Assert.Equal("Non", grid.ActiveRow.Cells["LockedRequest"].Text);
+            Ui.Answer(DialogResult.No);
+            click("LockUnlock");
+            Assert.Equal("Non", grid.ActiveRow.Cells["LockedRequest"].Text);
+            Ui.Answer(DialogResult.Yes);
+            click("LockUnlock");
+            Assert.Equal("Oui", grid.ActiveRow.Cells["LockedRequest"].Text);
+            Assert.Equal(new[] { "Confirmez-vous le verrouillage de la demande DUPONT-01 ?", "Confirmez-vous le verrouillage de la demande DUPONT-01 ?" }, Ui.Messages);
+
+            MailevaDataSet stored = new MailevaDataSet();
+            TestData.MailevaDataBase().Parameters().Clear();
+            Priv.CallStatic("MailevaDataBase", "LoadDataSet", stored);
+            Assert.Equal(1, stored.MAILEVA.Rows.Cast<MailevaDataSet.MAILEVARow>().Single(r => r.ID == "REQ1").LockedRequest);
+
+            Ui.Answer(DialogResult.Yes);
+            click("LockUnlock");
+            Assert.Equal("Non", grid.ActiveRow.Cells["LockedRequest"].Text);
+        }
+
+        [Fact]
+        public void SearchFiltersApplyToTheGrid()
+        {
+            open();
+            DateTime from = new DateTime(2026, 3, 3), to = new DateTime(2026, 3, 5);
+            Priv.Get<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(main, "uccParameterDateFrom").Value = from;
+            Priv.Get<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(main, "uccParameterDateTo").Value = to;
+            click("ReloadData");
+            Assert.Equal("2", panel("Lines"));
+
+            Priv.Get<TextBox>(main, "uteParameterRecipient").Text = "rue d'Orléans";
+            click("ReloadData");
+            Assert.Equal("1", panel("Lines"));
+
+            Priv.Get<TextBox>(main, "uteParameterRecipient").Text = "";
+            Priv.Get<TextBox>(main, "uteParameterNumber").Text = "DU";
+            ((StateButtonTool)tools.Tools["ParameterStatusNAC"]).Checked = false;
+            click("ReloadData");
+            Assert.Equal("1", panel("Lines"));
+            Assert.Equal("DUPONT-01", grid.ActiveRow.Cells["Reference"].Text);
+        }
+    }
+
+    public class StartWithoutConfigurationTests
+    {
+        [Fact]
+        public void TheConfigurationWizardOpensFirst()
+        {
+            Ui.Reset();
+            File.Delete(Application.ExecutablePath + ".configuration");
+            new Configuration();
+            bool wizardShown = false;
+            Ui.Then(form =>
+            {
+                if (!(form is ConfigurationWizard)) return false;
+                wizardShown = true;
+                Ui.Close(form, DialogResult.Cancel);
+                return true;
+            });
+            Ui.Answer(DialogResult.OK);
+            Main main = new Main(false);
+            main.Show();
+            Assert.True(Ui.Pump(() => Ui.Pending == 0));
+            Assert.True(wizardShown);
+            main.Close();
+            Assert.False(File.Exists(Application.ExecutablePath + ".configuration"));
+        }
+    }
+}
