@@ -11,7 +11,7 @@ export MONO_IOMAP=all XDG_CONFIG_HOME="$PWD/$OUT/config" XDG_DATA_HOME="$PWD/$OU
 export XUNIT_RUNNER="$RUNNER"
 unset http_proxy HTTP_PROXY
 status=0
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" tests/Maileva.Tests/bin/Debug/net48/Maileva.Tests.dll \
+timeout 1800 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" tests/Maileva.Tests/bin/Debug/net48/Maileva.Tests.dll \
     -noappdomain -parallel none -xml "$OUT/results.xml" "$@" || status=$?
 python3 - "$OUT/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET

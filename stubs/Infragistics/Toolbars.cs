@@ -334,10 +334,18 @@ namespace Infragistics.Win.UltraWinToolbars
                 FlowLayoutPanel groups = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
                 foreach (RibbonGroup group in tab.Groups)
                 {
-                    GroupBox box = new GroupBox { Text = group.Caption, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
-                    FlowLayoutPanel toolPanel = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Location = new Point(3, 16) };
+                    GroupBox box = new GroupBox { Text = group.Caption };
+                    FlowLayoutPanel toolPanel = new FlowLayoutPanel { WrapContents = false, Location = new Point(3, 16) };
+                    EventHandler fit = delegate
+                    {
+                        toolPanel.Size = new Size(toolPanel.Controls.Cast<Control>().Sum(c => c.Width + c.Margin.Horizontal), toolPanel.Controls.Cast<Control>().Max(c => c.Height + c.Margin.Vertical));
+                        box.Size = new Size(Math.Max(toolPanel.Width + 6, TextRenderer.MeasureText(group.Caption ?? "", SystemFonts.DefaultFont).Width + 16), toolPanel.Height + 20);
+                    };
                     foreach (ToolBase tool in group.Tools)
                         toolPanel.Controls.Add(ribbonControl(tool));
+                    foreach (Control control in toolPanel.Controls)
+                        control.SizeChanged += fit;
+                    fit(null, null);
                     box.Controls.Add(toolPanel);
                     groups.Controls.Add(box);
                 }
@@ -367,7 +375,15 @@ namespace Infragistics.Win.UltraWinToolbars
             if (container != null)
             {
                 Control[] found = DockWithinContainer.Controls.Find(container.ControlName, true);
-                return found.Length > 0 ? found[0] : new Label();
+                if (found.Length == 0)
+                    return new Label();
+                int width = container.InstanceProps.Width > 0 ? container.InstanceProps.Width : props.Width;
+                if (width > 0)
+                {
+                    found[0].AutoSize = false;
+                    found[0].Width = width;
+                }
+                return found[0];
             }
             if (tool is ProgressBarTool)
             {

@@ -25,11 +25,24 @@ namespace Maileva.Tests
             throw new MissingFieldException(o.GetType().Name, field);
         }
 
+        public static void Set(object o, string field, object value)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(field, All);
+                if (f != null) { f.SetValue(o, value); return; }
+            }
+            throw new MissingFieldException(o.GetType().Name, field);
+        }
+
         public static object Call(object o, string method, params object[] args)
         {
             try { return o.GetType().GetMethod(method, All).Invoke(o, args); }
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
+
+        /// <summary>Un texte de ConstantStrings.</summary>
+        public static string Text(string key) { return (string)AppType("ConstantStrings").GetProperty(key, All).GetValue(null, null); }
 
         public static Type AppType(string name) { return typeof(Main).Assembly.GetType("CALRITRA.Applications.Maileva." + name); }
 
@@ -40,29 +53,43 @@ namespace Maileva.Tests
         }
     }
 
-    /// <summary>Répond aux fenêtres modales (messages, assistants) pendant qu'elles bloquent le fil.</summary>
+    /// <summary>
+    /// Répond aux fenêtres modales pendant qu'elles bloquent le fil : une file d'étapes pour les
+    /// fenêtres du programme, une file de réponses pour les messages, chacune avec sa minuterie.
+    /// </summary>
     static class Ui
     {
-        static readonly Queue<Func<Form, bool>> script = new Queue<Func<Form, bool>>();
-        static System.Windows.Forms.Timer timer;
-        public static readonly List<string> Messages = new List<string>();
-
-        /// <summary>Ajoute une étape : elle reçoit chaque fenêtre ouverte et rend vrai quand elle l'a traitée.</summary>
-        public static void Then(Func<Form, bool> step)
+        class Script
         {
-            script.Enqueue(step);
-            if (timer == null)
+            public readonly Queue<Func<Form, bool>> Steps = new Queue<Func<Form, bool>>();
+            System.Windows.Forms.Timer timer;
+            bool busy;
+
+            public void Add(Func<Form, bool> step)
             {
+                Steps.Enqueue(step);
+                if (timer != null) return;
                 timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += delegate
                 {
-                    if (script.Count == 0) return;
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                        if (form.Visible && script.Count > 0 && script.Peek()(form)) { script.Dequeue(); break; }
+                    if (busy || Steps.Count == 0) return;
+                    busy = true;
+                    try
+                    {
+                        foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                            if (form.Visible && Steps.Count > 0 && Steps.Peek()(form)) { Steps.Dequeue(); break; }
+                    }
+                    finally { busy = false; }
                 };
                 timer.Start();
             }
         }
+
+        static readonly Script windows = new Script(), messages = new Script();
+        public static readonly List<string> Messages = new List<string>();
+
+        /// <summary>Ajoute une étape : elle reçoit chaque fenêtre ouverte (hors messages) et rend vrai quand elle l'a traitée.</summary>
+        public static void Then(Func<Form, bool> step) { windows.Add(form => !IsMessageBox(form) && step(form)); }
 
         public static bool IsMessageBox(Form form) { return form.GetType().Name == "MessageBoxForm"; }
 
@@ -75,7 +102,7 @@ namespace Maileva.Tests
         /// <summary>Répond au prochain message par le bouton donné et garde son texte.</summary>
         public static void Answer(DialogResult result)
         {
-            Then(form =>
+            messages.Add(form =>
             {
                 if (!IsMessageBox(form)) return false;
                 Messages.Add(MessageText(form));
@@ -90,9 +117,9 @@ namespace Maileva.Tests
             if (form.Visible) form.Close();
         }
 
-        public static int Pending { get { return script.Count; } }
+        public static int Pending { get { return windows.Steps.Count + messages.Steps.Count; } }
 
-        public static void Reset() { script.Clear(); Messages.Clear(); }
+        public static void Reset() { windows.Steps.Clear(); messages.Steps.Clear(); Messages.Clear(); }
 
         /// <summary>Traite les messages de fenêtres jusqu'à la condition ou au délai.</summary>
         public static bool Pump(Func<bool> until, int milliseconds = 15000)
@@ -163,5 +190,39 @@ namespace Maileva.Tests
     {
         /// <summary>Clic comme celui de l'utilisateur : lève l'événement Click du contrôle.</summary>
         public static void ClickAsUser(this Control control) { Priv.Call(control, "OnClick", EventArgs.Empty); }
+    }
+}
+
+namespace Maileva.Tests
+{
+    /// <summary>Un serveur local (Python de Debian) lancé pour un test ; sa sortie est gardée.</summary>
+    sealed class LocalServer : IDisposable
+    {
+        readonly Process process;
+        readonly System.Text.StringBuilder output = new System.Text.StringBuilder();
+
+        public LocalServer(int port, string arguments)
+        {
+            process = Process.Start(new ProcessStartInfo("/usr/bin/python3", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            process.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+            process.ErrorDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            Ui.Pump(() =>
+            {
+                try { using (new System.Net.Sockets.TcpClient("127.0.0.1", port)) return true; }
+                catch (System.Net.Sockets.SocketException) { return false; }
+            }, 10000);
+        }
+
+        public static LocalServer Smtp(int port) { return new LocalServer(port, "-u -m aiosmtpd -n -l 127.0.0.1:" + port); }
+
+        public string Output { get { lock (output) return output.ToString(); } }
+
+        public void Dispose()
+        {
+            if (!process.HasExited) process.Kill();
+            process.WaitForExit();
+        }
     }
 }
