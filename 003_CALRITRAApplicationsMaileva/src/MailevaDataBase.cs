@@ -496,7 +496,8 @@ namespace CALRITRA.Applications.Maileva {
                     if (Provider == MailevaDataBaseProvider.Access)
                         predicate = predicate.Replace("'", "\"");
                     // Every {name} placeholder in a predicate must have a non-null value in
-                    // Parameters, or the whole predicate is dropped and the loop stops. The match
+                    // Parameters, or the whole predicate is dropped and the loop stops; in an AND
+                    // group, such as a date range, the whole group is dropped. The match
                     // runs on the raw predicate text, so the quote swap for Access above does not
                     // change which names are found.
                     foreach (Match boundedParameter in Regex.Matches(logicalPredicate.ToString(), @"{(?<name>[^}]+)}")) {
@@ -561,6 +562,8 @@ namespace CALRITRA.Applications.Maileva {
                             }
                         }
                         else {
+                            if (searchCondition.LogicalOperator == "AND")
+                                return "";
                             predicate = "";
                             break;
                         }

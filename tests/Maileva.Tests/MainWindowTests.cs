@@ -130,6 +130,78 @@ namespace Maileva.Tests
         }
     }
 
+    public class ArchiveAndRestoreTests : IDisposable
+    {
+        readonly Main main;
+        readonly string file = Path.Combine(Path.GetTempPath(), "archive-" + Guid.NewGuid() + ".xml");
+
+        public ArchiveAndRestoreTests()
+        {
+            Ui.Reset();
+            TestData.ClearRequests();
+            TestData.Add(
+                TestData.Request("REQ1", "DUPONT-01", new DateTime(2026, 3, 3, 10, 0, 0), "AC", 0),
+                TestData.Request("REQ2", "DURAND-02", new DateTime(2026, 3, 5, 9, 0, 0), "NAC", 1),
+                TestData.Request("REQ3", "MARTIN-03", new DateTime(2026, 4, 1, 8, 0, 0), "OK", 0));
+            main = new Main(false);
+            main.Show();
+            Ui.Pump(() => lines != "");
+        }
+
+        public void Dispose() { main.Close(); File.Delete(file); }
+
+        string lines { get { return Priv.Get<UltraStatusBar>(main, "usbStatusBar").Panels["Lines"].Text; } }
+
+        void run(string tool, Action<Form> fill)
+        {
+            Ui.Then(form =>
+            {
+                if (!(form is ArchiveWizard) && !(form is RestoreWizard)) return false;
+                fill(form);
+                Priv.Get<TextBox>(form, "txtFileName").Text = file;
+                Ui.Answer(DialogResult.OK);
+                Priv.Get<Button>(form, "btnOK").ClickAsUser();
+                return true;
+            });
+            UltraToolbarsManager tools = Priv.Get<UltraToolbarsManager>(main, "utmMain");
+            tools.PerformToolClick(tools.Tools[tool]);
+        }
+
+        static string[] stored()
+        {
+            MailevaDataSet current = new MailevaDataSet();
+            TestData.MailevaDataBase().Parameters().Clear();
+            Priv.CallStatic("MailevaDataBase", "LoadDataSet", current);
+            return current.MAILEVA.Rows.Cast<MailevaDataSet.MAILEVARow>().Select(r => r.ID).OrderBy(i => i).ToArray();
+        }
+
+        [Fact]
+        public void ArchiveMovesTheUnlockedRequestsUpToTheDateIntoTheFile()
+        {
+            run("Archive", form => Priv.Get<DateTimePicker>(form, "dtpDateTo").Value = new DateTime(2026, 3, 31));
+            Assert.Equal(new[] { "REQ2", "REQ3" }, stored());
+            Assert.Equal("2", lines);
+            MailevaDataSet archive = new MailevaDataSet();
+            archive.ReadXml(file);
+            Assert.Equal(new[] { "REQ1" }, archive.MAILEVA.Rows.Cast<MailevaDataSet.MAILEVARow>().Select(r => r.ID));
+            Assert.Equal(string.Format(Priv.Text("ArchiveRequestsOK"), 1, file), Ui.Messages.Single());
+        }
+
+        [Fact]
+        public void RestoreAddsTheArchivedRequestsMissingFromTheDataBase()
+        {
+            MailevaDataSet archive = new MailevaDataSet();
+            archive.MAILEVA.Rows.Add(TestData.Request("REQ1", "DUPONT-01", new DateTime(2026, 3, 3), "AC").ItemArray);
+            archive.MAILEVA.Rows.Add(TestData.Request("REQ4", "LEROY-04", new DateTime(2025, 1, 2), "OK").ItemArray);
+            archive.WriteXml(file, System.Data.XmlWriteMode.WriteSchema);
+            run("Restore", form => { });
+            Assert.Equal(new[] { string.Format(Priv.Text("RestoreRequestsOK"), 1, file) }, Ui.Messages);
+            Assert.Equal(new[] { "REQ1", "REQ2", "REQ3", "REQ4" }, stored());
+            Assert.Equal("4", lines);
+            Assert.Equal(string.Format(Priv.Text("RestoreRequestsOK"), 1, file), Ui.Messages.Single());
+        }
+    }
+
     public class StartWithoutConfigurationTests
     {
         [Fact]
