@@ -125,13 +125,18 @@ namespace Infragistics.Win.UltraWinGrid
                     new XAttribute("Position", column.DisplayIndex),
                     new XAttribute("Width", column.Width),
                     new XAttribute("Hidden", !column.Visible)));
-            new XDocument(root).Save(fileName);
+            string path = localPath(fileName);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            new XDocument(root).Save(path);
         }
+
+        /// <summary>Chemin local : les barres obliques inverses séparent les dossiers.</summary>
+        private static string localPath(string fileName) { return fileName.Replace('\\', Path.DirectorySeparatorChar); }
 
         /// <summary>Relit une disposition sauvée ; elle s'applique aussi aux colonnes créées plus tard par la liaison.</summary>
         public void Load(string fileName)
         {
-            pendingLayout = XDocument.Load(fileName);
+            pendingLayout = XDocument.Load(localPath(fileName));
             Apply();
         }
 
