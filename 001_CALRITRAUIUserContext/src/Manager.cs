@@ -497,7 +497,7 @@ namespace CALRITRA.UI.UserContext
                 CALRITRA.UI.UserContext.Properties.Settings.Default.Properties.Add(
                     new SettingsProperty(name, value.GetType(),
                                      CALRITRA.UI.UserContext.Properties.Settings.Default.Providers["LocalFileSettingsProvider"],
-                                     false, null, SettingsSerializeAs.String, ParamAttributes,
+                                     false, null, value is byte[] ? SettingsSerializeAs.Binary : SettingsSerializeAs.String, ParamAttributes,
                                      false, false));
                 CALRITRA.UI.UserContext.Properties.Settings.Default.PropertyValues.Add(
                     new SettingsPropertyValue(CALRITRA.UI.UserContext.Properties.Settings.Default.Properties[name]));
@@ -530,7 +530,7 @@ namespace CALRITRA.UI.UserContext
                 CALRITRA.UI.UserContext.Properties.Settings.Default.Properties.Add(
                     new SettingsProperty(name, valueType,
                                      CALRITRA.UI.UserContext.Properties.Settings.Default.Providers["LocalFileSettingsProvider"],
-                                     false, null, SettingsSerializeAs.String, ParamAttributes,
+                                     false, null, valueType == typeof(byte[]) ? SettingsSerializeAs.Binary : SettingsSerializeAs.String, ParamAttributes,
                                      false, false));
                 CALRITRA.UI.UserContext.Properties.Settings.Default.PropertyValues.Add(
                     new SettingsPropertyValue(CALRITRA.UI.UserContext.Properties.Settings.Default.Properties[name]));

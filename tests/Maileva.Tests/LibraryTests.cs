@@ -79,6 +79,7 @@ namespace Maileva.Tests
                 Assert.Equal("Papeete", text.Text);
                 Assert.Equal(42, Manager.Restore("Sample value", typeof(int)));
                 Assert.Null(Manager.Restore("Never saved", typeof(Size)));
+                Assert.Equal("secret", Manager.RestoreAndDecrypt("Sample secret"));
                 return;
             }
             form.Location = new Point(40, 50);
