@@ -79,9 +79,12 @@ namespace Maileva.Tests
                     field<Button>(wizard, "btnEnd").ClickAsUser();
                     return true;
                 });
+                int before = int.Parse(statusBar.Panels["Lines"].Text);
+                TestData.Add(TestData.Request("WIZ" + Guid.NewGuid().ToString("N").Substring(0, 8), "WIZ", DateTime.Now, ""));
                 ToolBase tool = Priv.Get<UltraToolbarsManager>(main, "utmMain").Tools["ConfigureApplication"];
                 Priv.Get<UltraToolbarsManager>(main, "utmMain").PerformToolClick(tool);
                 Assert.True(Ui.Pump(() => smtp.Output.Contains("END MESSAGE"), 5000));
+                Assert.Equal((before + 1).ToString(), statusBar.Panels["Lines"].Text);
             }
             main.Close();
 
