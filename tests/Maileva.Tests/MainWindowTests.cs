@@ -118,7 +118,7 @@ namespace Maileva.Tests
             Assert.Equal("2", panel("Lines"));
 
             Priv.Get<TextBox>(main, "uteParameterRecipient").Text = "rue d'Orléans";
-            click("ReloadData");
+            Priv.Call(main, "OnKeyDown", new KeyEventArgs(Keys.F5));
             Assert.Equal("1", panel("Lines"));
 
             Priv.Get<TextBox>(main, "uteParameterRecipient").Text = "";
@@ -225,6 +225,29 @@ namespace Maileva.Tests
             Assert.True(wizardShown);
             main.Close();
             Assert.False(File.Exists(Application.ExecutablePath + ".configuration"));
+        }
+
+        [Fact]
+        public void DataBaseErrorIsShownAndTheWindowStaysUsable()
+        {
+            Ui.Reset();
+            Configuration configuration = TestData.Configure();
+            configuration.MailevaDataBase = TestData.DataBase.Replace("PWD=maileva", "PWD=mauvais");
+            configuration.Save();
+            Ui.Answer(DialogResult.OK);
+            Main main = new Main(false);
+            main.Show();
+            UltraStatusBar statusBar = Priv.Get<UltraStatusBar>(main, "usbStatusBar");
+            Assert.True(Ui.Pump(() => statusBar.Panels["Lines"].Text != ""));
+            Assert.Contains("Access denied", Ui.Messages.Single());
+            Assert.Equal("0", statusBar.Panels["Lines"].Text);
+            Assert.False(statusBar.Panels["Querying"].Visible);
+            TestData.Configure();
+            TestData.Add(TestData.Request("ERR" + Guid.NewGuid().ToString("N").Substring(0, 8), "ERR", DateTime.Now, ""));
+            UltraToolbarsManager tools = Priv.Get<UltraToolbarsManager>(main, "utmMain");
+            tools.PerformToolClick(tools.Tools["ReloadData"]);
+            Assert.NotEqual("0", statusBar.Panels["Lines"].Text);
+            main.Close();
         }
     }
 }
