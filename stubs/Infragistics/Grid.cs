@@ -270,9 +270,10 @@ namespace Infragistics.Win.UltraWinGrid
                 view.CurrentCell = view.Rows[target].Cells[column.Index];
         }
 
-        internal string DisplayText(string key, object value)
+        internal string DisplayText(string key, object value) { return displayText(layout.ValueListOf(key), value); }
+
+        private static string displayText(ValueList list, object value)
         {
-            ValueList list = layout.ValueListOf(key);
             ValueListItem item = list == null ? null : list.Find(value);
             if (item != null)
                 return item.DisplayText;
@@ -281,10 +282,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void view_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            string key = view.Columns[e.ColumnIndex].DataPropertyName;
-            if (layout.ValueListOf(key) != null)
+            ValueList list = layout.ValueListOf(view.Columns[e.ColumnIndex].DataPropertyName);
+            if (list != null)
             {
-                e.Value = DisplayText(key, e.Value);
+                e.Value = displayText(list, e.Value);
                 e.FormattingApplied = true;
             }
         }

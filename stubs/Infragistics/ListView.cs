@@ -49,7 +49,7 @@ namespace Infragistics.Win.UltraWinListView
 
         public int Count { get { return items.Count; } }
         public UltraListViewItem this[int index] { get { return items[index]; } }
-        public void Add(UltraListViewItem item) { items.Add(item); owner.Refresh(); }
+        public void Add(UltraListViewItem item) { items.Add(item); }
         public void Clear() { items.Clear(); owner.Refresh(); }
         public IEnumerator<UltraListViewItem> GetEnumerator() { return items.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return items.GetEnumerator(); }
@@ -190,6 +190,7 @@ namespace Infragistics.Win.UltraWinListView
             items.Clear();
             foreach (UltraListViewItem item in loaded)
                 items.Add(item);
+            Refresh();
         }
 
         public void BeginInit() { }

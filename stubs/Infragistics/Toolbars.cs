@@ -40,6 +40,8 @@ namespace Infragistics.Win.UltraWinToolbars
         public int Width { get; set; }
         public AppearancesHolder AppearancesLarge { get { return appearancesLarge; } }
 
+        internal Image LargeImage { get { return appearancesLarge.Appearance == null ? null : appearancesLarge.Appearance.Image as Image; } }
+
         internal void OnChanged() { if (Changed != null) Changed(this, EventArgs.Empty); }
     }
 
@@ -286,7 +288,7 @@ namespace Infragistics.Win.UltraWinToolbars
             if (state != null)
                 state.Checked = !state.Checked;
             if (ToolClick != null)
-                ToolClick(this, new ToolClickEventArgs(tools.Exists(tool.Key) ? tools[tool.Key] : tool));
+                ToolClick(this, new ToolClickEventArgs(tool.root ?? tool));
         }
 
         private void form_KeyDown(object sender, KeyEventArgs e)
@@ -401,7 +403,7 @@ namespace Infragistics.Win.UltraWinToolbars
             Button button = new Button
             {
                 Text = props.Caption,
-                Image = props.AppearancesLarge.Appearance != null ? props.AppearancesLarge.Appearance.Image as Image : null,
+                Image = props.LargeImage,
                 TextImageRelation = TextImageRelation.ImageAboveText,
                 Size = new Size(Math.Max(70, TextRenderer.MeasureText(props.Caption ?? "", SystemFonts.DefaultFont).Width + 12), 90),
                 Name = "tool_" + tool.Key,
@@ -429,8 +431,7 @@ namespace Infragistics.Win.UltraWinToolbars
         private ToolStripItem menuItem(ToolBase tool)
         {
             ToolStripMenuItem item = new ToolStripMenuItem(tool.SharedProps.Caption);
-            Appearance appearance = tool.SharedProps.AppearancesLarge.Appearance;
-            item.Image = appearance != null ? appearance.Image as Image : null;
+            item.Image = tool.SharedProps.LargeImage;
             StateButtonTool state = tool as StateButtonTool;
             if (state != null)
                 item.Checked = state.Checked;

@@ -91,10 +91,6 @@ namespace Kjs.AppLife.Update.Controller
                 {
                     using (WebResponse response = request.GetResponse()) { }
                 }
-                catch (WebException ex)
-                {
-                    error = new InvalidOperationException("La recherche de mises à jour a échoué : " + ex.Message, ex);
-                }
                 catch (Exception ex)
                 {
                     error = new InvalidOperationException("La recherche de mises à jour a échoué : " + ex.Message, ex);

@@ -226,3 +226,23 @@ namespace Maileva.Tests
         }
     }
 }
+
+namespace Maileva.Tests
+{
+    /// <summary>Relance une méthode de test dans un nouveau processus du lanceur, la variable donnée valant "1".</summary>
+    static class FreshProcess
+    {
+        public static bool Run(Type testClass, string method, string variable, out string output)
+        {
+            ProcessStartInfo child = new ProcessStartInfo("mono", "\"" + Environment.GetEnvironmentVariable("XUNIT_RUNNER") + "\" \"" + testClass.Assembly.Location
+                + "\" -noappdomain -method " + testClass.FullName + "." + method) { UseShellExecute = false, RedirectStandardOutput = true };
+            child.EnvironmentVariables[variable] = "1";
+            using (Process process = Process.Start(child))
+            {
+                output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return process.ExitCode == 0;
+            }
+        }
+    }
+}

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -91,15 +90,8 @@ namespace Maileva.Tests
             Manager.CryptAndSave("Sample secret", "secret");
             Assert.Equal("secret", Manager.RestoreAndDecrypt("Sample secret"));
 
-            ProcessStartInfo child = new ProcessStartInfo("mono", "\"" + Environment.GetEnvironmentVariable("XUNIT_RUNNER") + "\" \"" + GetType().Assembly.Location
-                + "\" -noappdomain -method " + GetType().FullName + "." + nameof(SavedContextIsRestoredByAFreshProcess)) { UseShellExecute = false, RedirectStandardOutput = true };
-            child.EnvironmentVariables["MANAGER_RESTORE"] = "1";
-            using (Process process = Process.Start(child))
-            {
-                string output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                Assert.True(process.ExitCode == 0, output);
-            }
+            string output;
+            Assert.True(FreshProcess.Run(GetType(), nameof(SavedContextIsRestoredByAFreshProcess), "MANAGER_RESTORE", out output), output);
         }
 
         [Fact]

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -165,24 +164,15 @@ namespace Maileva.Tests
             view(main).Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Reference").Width = 222;
             main.Close();
 
-            ProcessStartInfo child = new ProcessStartInfo("mono", "\"" + Environment.GetEnvironmentVariable("XUNIT_RUNNER") + "\" \"" + GetType().Assembly.Location
-                + "\" -noappdomain -method " + GetType().FullName + "." + nameof(WindowFiltersAndGridLayoutComeBackAtTheNextStart)) { UseShellExecute = false, RedirectStandardOutput = true };
-            child.EnvironmentVariables["USER_CONTEXT_RESTORE"] = "1";
             string output;
-            int exitCode;
-            using (Process process = Process.Start(child))
-            {
-                output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                exitCode = process.ExitCode;
-            }
+            bool childPassed = FreshProcess.Run(GetType(), nameof(WindowFiltersAndGridLayoutComeBackAtTheNextStart), "USER_CONTEXT_RESTORE", out output);
 
             // Les filtres sont remis à vide (dates comprises) pour les tests suivants ; la fermeture
             // avec des dates vides ne doit rien casser.
             Main reset = open();
             setFilters(reset, false, DateTime.MinValue, DateTime.MinValue, "", "", true);
             reset.Close();
-            Assert.True(exitCode == 0, output);
+            Assert.True(childPassed, output);
         }
     }
 }
