@@ -1019,7 +1019,7 @@ namespace CALRITRA.Applications.Maileva
             this.tlpStep1.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.tlpStep1.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.tlpStep1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tlpStep1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.tlpStep1.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.tlpStep1.Size = new System.Drawing.Size(542, 583);
             this.tlpStep1.TabIndex = 0;
             // 

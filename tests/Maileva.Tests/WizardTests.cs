@@ -52,7 +52,7 @@ namespace Maileva.Tests
             main.Show();
             UltraStatusBar statusBar = Priv.Get<UltraStatusBar>(main, "usbStatusBar");
             Ui.Pump(() => statusBar.Panels["Lines"].Text != "");
-            bool listed = false, odbcInFront = false, nextAfterDataBase = false, nextAfterFtp = true;
+            bool listed = false, linkShown = false, odbcInFront = false, nextAfterDataBase = false, nextAfterFtp = true;
             using (LocalServer smtp = LocalServer.Smtp(8025))
             {
                 Ui.Then(form =>
@@ -60,6 +60,8 @@ namespace Maileva.Tests
                     ConfigurationWizard wizard = form as ConfigurationWizard;
                     if (wizard == null) return false;
                     listed = field<ComboBox>(wizard, "cboODBCSourceName").Items.Contains("Maileva");
+                    Control link = field<Control>(wizard, "tlpStep1").Controls["llblDataBaseTest"];
+                    linkShown = link.Height >= link.PreferredSize.Height;
                     testDataBase(wizard, "maileva", DialogResult.Yes);
                     Control odbc = field<Control>(wizard, "tlpODBCProperties");
                     odbcInFront = odbc.Parent.Controls.GetChildIndex(odbc) == 0;
@@ -89,6 +91,7 @@ namespace Maileva.Tests
             main.Close();
 
             Assert.True(listed);
+            Assert.True(linkShown);
             Assert.True(odbcInFront);
             Assert.True(nextAfterDataBase);
             Assert.False(nextAfterFtp);
