@@ -168,25 +168,29 @@ namespace Infragistics.Win.UltraWinListView
             new XDocument(root).Save(fileName);
         }
 
-        /// <summary>Remplace groupes et lignes par ceux du fichier.</summary>
+        /// <summary>
+        /// Remplace groupes et lignes par ceux du fichier ; un fichier illisible (image comprise)
+        /// lève son erreur avant que groupes et lignes ne soient touchés.
+        /// </summary>
         public void LoadFromXml(string fileName)
         {
             XElement root = XDocument.Load(fileName).Root;
             if (root.Name != "UltraListView")
                 throw new InvalidDataException("Le fichier " + fileName + " n'est pas un journal.");
-            groups.Clear();
-            foreach (XElement element in root.Elements("Group"))
-                groups.Add(new UltraListViewGroup { Key = (string)element.Attribute("Key"), Text = (string)element.Attribute("Text") });
+            List<UltraListViewGroup> loadedGroups = root.Elements("Group")
+                .Select(element => new UltraListViewGroup { Key = (string)element.Attribute("Key"), Text = (string)element.Attribute("Text") }).ToList();
             List<UltraListViewItem> loaded = new List<UltraListViewItem>();
             foreach (XElement element in root.Elements("Item"))
             {
                 UltraListViewItem item = new UltraListViewItem { Value = (string)element.Attribute("Value") };
                 string groupKey = (string)element.Attribute("Group");
-                item.Group = groups.FirstOrDefault(g => g.Key == groupKey && groupKey != "");
+                item.Group = loadedGroups.FirstOrDefault(g => g.Key == groupKey && groupKey != "");
                 if (element.Attribute("Image") != null)
-                    item.Appearance.Image = new Bitmap(new MemoryStream(Convert.FromBase64String((string)element.Attribute("Image"))));
+                    item.Appearance.Image = Image.FromStream(new MemoryStream(Convert.FromBase64String((string)element.Attribute("Image"))), true, true);
                 loaded.Add(item);
             }
+            groups.Clear();
+            groups.AddRange(loadedGroups);
             items.Clear();
             foreach (UltraListViewItem item in loaded)
                 items.Add(item);

@@ -382,6 +382,8 @@ namespace Infragistics.Win.UltraWinToolbars
                 int width = container.InstanceProps.Width > 0 ? container.InstanceProps.Width : props.Width;
                 if (width > 0)
                 {
+                    // Le contrôle est montré entier, même quand ses polices demandent plus large.
+                    width = Math.Max(width, found[0].PreferredSize.Width);
                     found[0].AutoSize = false;
                     found[0].Width = width;
                 }

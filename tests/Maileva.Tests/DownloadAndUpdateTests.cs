@@ -72,6 +72,28 @@ namespace Maileva.Tests
             Assert.Contains("licence", File.ReadAllText(journal));
         }
 
+        /// <summary>Les lecteurs des comptes rendus que l'import applique à chaque fichier reçu.</summary>
+        [Fact]
+        public void ReportReadersTakeEachValueFromItsSection()
+        {
+            const string report = "[IDENTIFIER]\r\nTYPE_SUIVI=NAC\r\n[MESSAGE]\r\nDUREE_ONLINE=12\r\nARCHIVAGE=YES\r\n"
+                + "NAC_ERROR=Code=42 : adresse incomplète\r\n[PAPER_OPTIONS]\r\nPCOLOR_P=yes\r\n";
+            using (Main main = new Main(false))
+            {
+                Func<string, string, string, object> text = (section, key, defaultValue) => Priv.Call(main, "getStringValueMailevaMessage", report, section, key, defaultValue);
+                Func<string, string, object> flag = (section, key) => Priv.Call(main, "getBooleanValueMailevaMessage", report, section, key);
+                Assert.Equal("NAC", text("IDENTIFIER", "TYPE_SUIVI", ""));
+                Assert.Equal("12", text("MESSAGE", "DUREE_ONLINE", "0"));
+                Assert.Equal("?", text("MESSAGE", "TYPE_SUIVI", "?"));
+                Assert.Equal("C4", text("PAPER_OPTIONS", "PENVELOP", "C4"));
+                Assert.Equal("?", text("RECIP", "CLIENT_GID", "?"));
+                Assert.Equal((byte)1, flag("MESSAGE", "ARCHIVAGE"));
+                Assert.Equal((byte)0, flag("PAPER_OPTIONS", "PCOLOR_P"));
+                Assert.Equal((byte)0, flag("PAPER_OPTIONS", "PNPAI"));
+                Assert.Equal("Code=42 : adresse incomplète", Priv.Call(main, "getErrorMailevaMessage", report, "MESSAGE", "NAC_ERROR", ""));
+            }
+        }
+
         [Fact]
         public void LogIsSavedThenLoadedBackWithItsGroups()
         {
@@ -124,6 +146,19 @@ namespace Maileva.Tests
             Ui.Answer(DialogResult.OK);
             manager.PerformToolClick(manager.Tools["LoadDownloadAndUpdateLog"]);
             Assert.Equal(Priv.Text("DoYouConfirmDeleteDownloadAndUpdateLog"), Ui.Messages[Ui.Messages.Count - 2]);
+
+            // Une image illisible : l'erreur est montrée, groupes et lignes restent intacts.
+            UltraListViewGroup[] groups = list.Groups.ToArray();
+            File.WriteAllText(file, "<UltraListView><Group Key=\"Download\" Text=\"Autre\" /><Item Value=\"ligne\" Group=\"Download\" Image=\"\" /></UltraListView>");
+            chooseFile(load);
+            Ui.Answer(DialogResult.OK);
+            int shown = Ui.Messages.Count;
+            manager.PerformToolClick(manager.Tools["LoadDownloadAndUpdateLog"]);
+            Assert.Equal(shown + 1, Ui.Messages.Count);
+            Assert.Empty(list.Items);
+            Assert.Equal(groups, list.Groups);
+            Priv.Call(main, "logDownloadAndUpdateSafe", "Download", "Nouvelle exécution", null);
+            Ui.Pump(() => false, 300);
             main.Close();
             File.Delete(file);
         }
