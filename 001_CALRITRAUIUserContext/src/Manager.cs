@@ -556,8 +556,9 @@ namespace CALRITRA.UI.UserContext
             }
 
 
-            // renvoi de la valeur
-            return CALRITRA.UI.UserContext.Properties.Settings.Default.PropertyValues[name].PropertyValue;
+            // renvoi de la valeur, ou de la valeur par défaut si aucune n'a été affectée ni trouvée
+            SettingsPropertyValue valeur = CALRITRA.UI.UserContext.Properties.Settings.Default.PropertyValues[name];
+            return valeur.PropertyValue != null && !valeur.UsingDefaultValue ? valeur.PropertyValue : defaultValue;
 
         }
         
@@ -690,7 +691,9 @@ namespace CALRITRA.UI.UserContext
                     if ((column.AutoSizeMode == DataGridViewAutoSizeColumnMode.NotSet) ||
                         (column.AutoSizeMode == DataGridViewAutoSizeColumnMode.None))
                     {
-                        saveProperty(column, name, "Width");
+                        // Same key as restoreDataGridView: the column's own name, prefixed
+                        // with the form name through the grid; the grid's name is not used.
+                        saveProperty(column, "", "Width");
                     }
                 }
             }
@@ -928,12 +931,13 @@ namespace CALRITRA.UI.UserContext
             {
                 // Reads the file written by saveUIPanelManager under the same name. If the file is
                 // missing, the constructor throws and the panels keep their current layout.
-                StreamReader sr = new StreamReader(userConfigDataPath + "\\" + name);
+                using (StreamReader sr = new StreamReader(userConfigDataPath + "\\" + name))
+                {
+                    System.Reflection.MethodInfo m = objet.GetType().GetMethod("LoadLayoutFile", new Type[] { typeof(Stream) });
+                    m.Invoke(objet, new object[] { (Stream)sr.BaseStream });
 
-                System.Reflection.MethodInfo m = objet.GetType().GetMethod("LoadLayoutFile", new Type[] { typeof(Stream) });
-                m.Invoke(objet, new object[] { (Stream)sr.BaseStream });
-
-                sr.Close();
+                    sr.Close();
+                }
             }
             catch { }
         }

@@ -69,10 +69,16 @@ namespace Maileva.Tests
         {
             TextBox text;
             Form form = sampleForm(out text);
+            DataGridView grid = new DataGridView { Name = "dgvSample" };
+            grid.Columns.Add("colCity", "Ville");
+            grid.Columns.Add("colZip", "Code");
+            form.Controls.Add(grid);
             if (Environment.GetEnvironmentVariable("MANAGER_RESTORE") == "1")
             {
                 Manager.Restore(form);
                 Manager.Restore(text);
+                Manager.Restore("Grid", grid);
+                Assert.Equal(new[] { 120, 80 }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Width));
                 Assert.Equal(new Point(40, 50), form.Location);
                 Assert.Equal(new Size(420, 310), form.Size);
                 Assert.Equal("Papeete", text.Text);
@@ -81,11 +87,20 @@ namespace Maileva.Tests
                 Assert.Equal("secret", Manager.RestoreAndDecrypt("Sample secret"));
                 return;
             }
+            // Une fenêtre jamais sauvée garde ses bornes, même restaurée deux fois dans la session.
+            Form never = new Form { Name = "FrmNeverSaved", StartPosition = FormStartPosition.Manual, Location = new Point(30, 30), Size = new Size(300, 200) };
+            Manager.Restore(never);
+            Manager.Restore(never);
+            Assert.Equal(new Rectangle(30, 30, 300, 200), never.Bounds);
+
             form.Location = new Point(40, 50);
             form.Size = new Size(420, 310);
             text.Text = "Papeete";
+            grid.Columns[0].Width = 120;
+            grid.Columns[1].Width = 80;
             Manager.Save(form);
             Manager.Save(text);
+            Manager.Save("Grid", grid);
             Manager.Save("Sample value", 42);
             Manager.CryptAndSave("Sample secret", "secret");
             Assert.Equal("secret", Manager.RestoreAndDecrypt("Sample secret"));
