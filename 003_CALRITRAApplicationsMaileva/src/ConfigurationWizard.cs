@@ -226,8 +226,9 @@ namespace CALRITRA.Applications.Maileva
             // The stored value is the provider index followed directly by the connection string.
             // For example, index 2 and connection string S give "2S". The prefix stays one
             // character only while the provider list keeps ten entries or fewer.
-            Configuration.Instance.MailevaDataBase = cboDataBaseProvider.SelectedIndex.ToString()
-                + getMailevaDataBaseConnection().ConnectionString;
+            using (DbConnection connection = getMailevaDataBaseConnection())
+                Configuration.Instance.MailevaDataBase = cboDataBaseProvider.SelectedIndex.ToString()
+                    + connection.ConnectionString;
         }
 
         /// <summary>
@@ -323,9 +324,9 @@ namespace CALRITRA.Applications.Maileva
                     foreach (DataRow row in SqlDataSourceEnumerator.Instance.GetDataSources().Rows)
                     {
                         // Named instances are shown as server\instance. For example, server "SRV"
-                        // with instance "SQLEXPRESS" gives "SRV\SQLEXPRESS"; an empty instance
-                        // gives just "SRV".
-                        cboSQLServerName.Items.Add(row[0] + ((string)row[1] == "" ? "" : "\\" + row[1]));
+                        // with instance "SQLEXPRESS" gives "SRV\SQLEXPRESS"; an empty or null
+                        // instance gives just "SRV".
+                        cboSQLServerName.Items.Add(row[0] + (row[1] + "" == "" ? "" : "\\" + row[1]));
                     }
                 }
                 catch { }
@@ -554,6 +555,7 @@ namespace CALRITRA.Applications.Maileva
                 // si clientID rempli, activation du bouton Suite
                 if (txtClientID.Text != "")
                     btnNext.Enabled = true;
+                step2NextEnabled = btnNext.Enabled;
             }
             catch (Exception ex)
             {
@@ -648,9 +650,11 @@ namespace CALRITRA.Applications.Maileva
                 // accepts. A malformed or rejected address ends in the catch, the same as a
                 // connection failure.
                 smtpClient.Send(txtSenderEmails.Text, txtSenderEmails.Text, "", "");
+                smtpClient.Dispose();
                 MessageBox.Show(ConstantStrings.ConnectionSuccessful, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 smtpTestOK = true;
                 btnEnd.Enabled = true;
+                step3EndEnabled = true;
             }
             catch (Exception ex)
             {

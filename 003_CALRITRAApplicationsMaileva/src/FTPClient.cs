@@ -23,6 +23,8 @@ namespace CALRITRA.Applications.Maileva {
         private string proxyUserName = "";
         private string proxyPassword = "";
         private string logFile = "";
+        // The server's folder after logon. Paths with a folder are resolved from it.
+        private string homeFolder = "";
 
         public FTPClient(string hostName, int port, string userName, string password, bool passiveTransfer, int timeout, short attempts, string logFile) {
             this.hostName = hostName;
@@ -141,6 +143,7 @@ namespace CALRITRA.Applications.Maileva {
             else {
                 this.ftpClient.Login(userName, password);
             }
+            this.homeFolder = this.ftpClient.GetCurrentFolder();
             ftpClient.PassiveTransfer = passiveTransfer;
             // A timeout of -1 becomes Int16.MaxValue (32767).
             ftpClient.Timeout = (timeout == -1 ? Int16.MaxValue : timeout);
@@ -169,7 +172,11 @@ namespace CALRITRA.Applications.Maileva {
                     }
                     catch (Exception) { }
                     ftpClient.SendTelnetInterruptSignal = true;
-                    this.ftpClient.Disconnect();
+                    // A failed disconnect must not leave the trace file open.
+                    try {
+                        this.ftpClient.Disconnect();
+                    }
+                    catch (Exception) { }
                     if (this.logFile != "") {
                         if (this.ftpClient.TraceWriter != null) {
                             this.ftpClient.TraceWriter.Flush();
@@ -214,6 +221,7 @@ namespace CALRITRA.Applications.Maileva {
         /// </summary>
         public bool FileExists(string fileName) {
             if (this.getFolderName(fileName) != "") {
+                this.ftpClient.ChangeCurrentFolder(this.homeFolder);
                 this.ftpClient.ChangeCurrentFolder(this.getFolderName(fileName));
             }
             FtpItemInfoList items = this.ftpClient.GetFolderContents(this.getFileName(fileName));
@@ -222,6 +230,7 @@ namespace CALRITRA.Applications.Maileva {
         }
         public long FileSize(string fileName) {
             if (this.getFolderName(fileName) != "") {
+                this.ftpClient.ChangeCurrentFolder(this.homeFolder);
                 this.ftpClient.ChangeCurrentFolder(this.getFolderName(fileName));
             }
             FtpItemInfoList items = this.ftpClient.GetFolderContents(this.getFileName(fileName));
@@ -235,6 +244,7 @@ namespace CALRITRA.Applications.Maileva {
 
         public void ReceiveFile(string fileName, string localFileName, bool replace) {
             if (this.getFolderName(fileName) != "") {
+                this.ftpClient.ChangeCurrentFolder(this.homeFolder);
                 this.ftpClient.ChangeCurrentFolder(this.getFolderName(fileName));
             }
             ftpClient.RepresentationType = RepresentationType.Binary;
@@ -252,12 +262,13 @@ namespace CALRITRA.Applications.Maileva {
             }
         }
         /// <summary>
-        /// The folder check leaves the server's current folder at the target. FolderExists enters
-        /// it on success, and CreateFolder ends inside the deepest created segment. The upload then
-        /// uses only the bare file name.
+        /// The folder check starts from the logon folder and leaves the server's current folder at
+        /// the target. FolderExists enters it on success, and CreateFolder ends inside the deepest
+        /// created segment. The upload then uses only the bare file name.
         /// </summary>
         public void SendFile(string localFileName, string fileName) {
             if (this.getFolderName(fileName) != "") {
+                this.ftpClient.ChangeCurrentFolder(this.homeFolder);
                 if (!this.FolderExists(this.getFolderName(fileName))) {
                     this.CreateFolder(this.getFolderName(fileName));
                 }
@@ -275,6 +286,7 @@ namespace CALRITRA.Applications.Maileva {
         }
         public void SendStream(Stream localStream, string fileName) {
             if (this.getFolderName(fileName) != "") {
+                this.ftpClient.ChangeCurrentFolder(this.homeFolder);
                 if (!this.FolderExists(this.getFolderName(fileName))) {
                     this.CreateFolder(this.getFolderName(fileName));
                 }
@@ -293,12 +305,14 @@ namespace CALRITRA.Applications.Maileva {
 
         public void DeleteFile(string fileName) {
             if (this.getFolderName(fileName) != "") {
+                this.ftpClient.ChangeCurrentFolder(this.homeFolder);
                 this.ftpClient.ChangeCurrentFolder(this.getFolderName(fileName));
             }
             ftpClient.DeleteFile(this.getFileName(fileName));
         }
         public void RenameFile(string fileName, string newFileName) {
             if (this.getFolderName(fileName) != "") {
+                this.ftpClient.ChangeCurrentFolder(this.homeFolder);
                 this.ftpClient.ChangeCurrentFolder(this.getFolderName(fileName));
             }
             ftpClient.RenameFile(this.getFileName(fileName), newFileName);

@@ -6,6 +6,7 @@ using System.Data.OleDb;
 using System.Data.OracleClient;
 using System.Data.Odbc;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Security.Principal;
 
@@ -155,7 +156,9 @@ namespace CALRITRA.Applications.Maileva {
                         while (providers.Read())
                             if (((string)providers[0]).Contains("Microsoft.Jet"))
                                 _providerNameMicrosoftJet = (string)providers[0];
-                    } catch { }
+                    } catch { } finally {
+                        if (providers != null) providers.Close();
+                    }
                 }
                 return _providerNameMicrosoftJet;
             }
@@ -300,9 +303,6 @@ namespace CALRITRA.Applications.Maileva {
                     return;
                 }
                 if (provider == MailevaDataBaseProvider.Oracle) {
-                    // Oracle NUMBER(2) holds at most 99, so document, sheet, page and period
-                    // counts above that will not fit here, while the SQL Server smallint columns
-                    // accept them.
                     command.CommandText = "CREATE TABLE MAILEVA (" +
                                           "ID VARCHAR(35)," +
                                           "IDMaileva VARCHAR(35)," +
@@ -312,8 +312,8 @@ namespace CALRITRA.Applications.Maileva {
                                           "Reference VARCHAR(38)," +
                                           "LockedRequest NUMBER(1)," +
                                           "Archiving NUMBER(1)," +
-                                          "PeriodOnLine NUMBER(2)," +
-                                          "PeriodCD NUMBER(2)," +
+                                          "PeriodOnLine NUMBER(5)," +
+                                          "PeriodCD NUMBER(5)," +
                                           "FormatEnvelope VARCHAR(4)," +
                                           "TypeEnvelopeC6 VARCHAR(4)," +
                                           "Postage VARCHAR(20)," +
@@ -335,9 +335,9 @@ namespace CALRITRA.Applications.Maileva {
                                           "RecipientAdress7 VARCHAR(38)," +
                                           "RecipientCountryCode VARCHAR(2)," +
                                           "RecipientID VARCHAR(32)," +
-                                          "NumberDocuments NUMBER(2)," +
-                                          "NumberSheets NUMBER(2)," +
-                                          "NumberPages NUMBER(2)," +
+                                          "NumberDocuments NUMBER(5)," +
+                                          "NumberSheets NUMBER(5)," +
+                                          "NumberPages NUMBER(5)," +
                                           "Error VARCHAR(255)," +
                                           "Status VARCHAR(3)," +
                                           "DateOK DATE," +
@@ -534,20 +534,19 @@ namespace CALRITRA.Applications.Maileva {
                                 if (parameters[boundedParameter.Groups[1].Value].GetType() == typeof(DateTime)) {
                                     switch (Provider) {
                                         case MailevaDataBaseProvider.Access:
-                                            // The format string uses "/" and ":", which .NET
-                                            // replaces with the current culture's separators.
-                                            // Changing the format changes the literal Access
-                                            // receives.
-                                            value = "#" + ((DateTime)parameters[boundedParameter.Groups[1].Value]).ToString("MM/dd/yyyy HH:mm:ss") + "#";
+                                            // The invariant culture keeps "/" and ":" whatever
+                                            // the current culture's separators. Changing the
+                                            // format changes the literal Access receives.
+                                            value = "#" + ((DateTime)parameters[boundedParameter.Groups[1].Value]).ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#";
                                             break;
                                         case MailevaDataBaseProvider.Oracle:
                                             value = "TO_DATE('" + ((DateTime)parameters[boundedParameter.Groups[1].Value]).ToString("ddMMyyyyHHmmss") + "', 'DDMMYYYYHH24MISS')";
                                             break;
                                         case MailevaDataBaseProvider.ODBC:
-                                            value = "{ts '" + ((DateTime)parameters[boundedParameter.Groups[1].Value]).ToString("yyyy-MM-dd HH:mm:ss") + "'}";
+                                            value = "{ts '" + ((DateTime)parameters[boundedParameter.Groups[1].Value]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'}";
                                             break;
                                         default:
-                                            value = "CONVERT(DATETIME, '" + ((DateTime)parameters[boundedParameter.Groups[1].Value]).ToString("yyyy-MM-dd HH:mm:ss") + "', 120)";
+                                            value = "CONVERT(DATETIME, '" + ((DateTime)parameters[boundedParameter.Groups[1].Value]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "', 120)";
                                             break;
                                     }
 
@@ -668,21 +667,23 @@ namespace CALRITRA.Applications.Maileva {
                 command.CommandText = command.CommandText.Substring(0, command.CommandText.Length - 1) + ") VALUES(";
                 foreach (DataColumn column in request.Table.Columns) {
                     string v = "";
-                    // DBNull in a date column fails the cast. Other null values become an empty
-                    // string or an empty literal.
-                    if (column.DataType == typeof(DateTime)) {
+                    // DBNull in a date or numeric column becomes NULL. A null text becomes an
+                    // empty literal.
+                    if (column.DataType.IsValueType && request.IsNull(column))
+                        v = "NULL";
+                    else if (column.DataType == typeof(DateTime)) {
                         switch (Provider) {
                             case MailevaDataBaseProvider.Access:
-                                v = "#" + ((DateTime)request[column]).ToString("MM/dd/yyyy HH:mm:ss") + "#";
+                                v = "#" + ((DateTime)request[column]).ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#";
                                 break;
                             case MailevaDataBaseProvider.Oracle:
                                 v = "TO_DATE('" + ((DateTime)request[column]).ToString("ddMMyyyyHHmmss") + "', 'DDMMYYYYHH24MISS')";
                                 break;
                             case MailevaDataBaseProvider.ODBC:
-                                v = "{ts '" + ((DateTime)request[column]).ToString("yyyy-MM-dd HH:mm:ss") + "'}";
+                                v = "{ts '" + ((DateTime)request[column]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'}";
                                 break;
                             default:
-                                v = "CONVERT(DATETIME, '" + ((DateTime)request[column]).ToString("yyyy-MM-dd HH:mm:ss") + "', 120)";
+                                v = "CONVERT(DATETIME, '" + ((DateTime)request[column]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "', 120)";
                                 break;
                         }
                     }
@@ -730,16 +731,16 @@ namespace CALRITRA.Applications.Maileva {
                 string datev = "";
                 switch (Provider) {
                     case MailevaDataBaseProvider.Access:
-                        datev = "#" + dateOK.ToString("MM/dd/yyyy HH:mm:ss") + "#";
+                        datev = "#" + dateOK.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#";
                         break;
                     case MailevaDataBaseProvider.Oracle:
                         datev = "TO_DATE('" + dateOK.ToString("ddMMyyyyHHmmss") + "', 'DDMMYYYYHH24MISS')";
                         break;
                     case MailevaDataBaseProvider.ODBC:
-                        datev = "{ts '" + dateOK.ToString("yyyy-MM-dd HH:mm:ss") + "'}";
+                        datev = "{ts '" + dateOK.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'}";
                         break;
                     default:
-                        datev = "CONVERT(DATETIME, '" + dateOK.ToString("yyyy-MM-dd HH:mm:ss") + "', 120)";
+                        datev = "CONVERT(DATETIME, '" + dateOK.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "', 120)";
                         break;
                 }
                 // This sets the provider's ID, the status, the completion date and the error text

@@ -242,7 +242,7 @@ namespace CALRITRA.Applications.Maileva
                 }
                 if (this.uccParameterDateTo.Text != "")
                 {
-                    MailevaDataBase.Parameters["DateOKTo"] = this.uccParameterDateTo.Value;
+                    MailevaDataBase.Parameters["DateOKTo"] = new DateTime(((DateTime)this.uccParameterDateTo.Value).Year, ((DateTime)this.uccParameterDateTo.Value).Month, ((DateTime)this.uccParameterDateTo.Value).Day, 23, 59, 59);
                 }
             }
 
@@ -381,7 +381,7 @@ namespace CALRITRA.Applications.Maileva
                     break;
                 case "QuitApplication":
                     // Quitting from the menu is refused while a run is in progress.
-                    if (this.downloadAndUpdateThread != null && this.downloadAndUpdateThread.ThreadState == ThreadState.Running)
+                    if (this.downloadAndUpdateThread != null && this.downloadAndUpdateThread.IsAlive)
                     {
                         MessageBox.Show(ConstantStrings.QuitImpossible, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
@@ -421,7 +421,7 @@ namespace CALRITRA.Applications.Maileva
                     this.startDownloadAnUpdate();
                     break;
                 case "CancelDownloadAndUpdate":
-                    if (this.downloadAndUpdateThread != null && this.downloadAndUpdateThread.ThreadState == ThreadState.Running)
+                    if (this.downloadAndUpdateThread != null && this.downloadAndUpdateThread.IsAlive)
                     {
                         this.downloadAndUpdateThread.Abort();
                     }
@@ -596,12 +596,12 @@ namespace CALRITRA.Applications.Maileva
                     i++;
                     if (i == remoteFilenames.Count)
                     {
-                        this.downloadAnUpdateProgressBar.Value = 100;
+                        this.Invoke(new MethodInvoker(delegate { this.downloadAnUpdateProgressBar.Value = 100; }));
                     }
                     else
                     {
                         // Integer percentage of files handled. For example, 1 of 3 files gives 33.
-                        this.downloadAnUpdateProgressBar.Value = i * 100 / remoteFilenames.Count;
+                        this.Invoke(new MethodInvoker(delegate { this.downloadAnUpdateProgressBar.Value = i * 100 / remoteFilenames.Count; }));
                     }
                 }
 
@@ -614,7 +614,7 @@ namespace CALRITRA.Applications.Maileva
                 dts = new MailevaDataSet();
 
                 i = 0;
-                this.downloadAnUpdateProgressBar.Value = 0;
+                this.Invoke(new MethodInvoker(delegate { this.downloadAnUpdateProgressBar.Value = 0; }));
                 string[] localFilenames = Directory.GetFiles(Application.CommonAppDataPath + "\\" + folderFTP);
                 // Local files are imported in ordinal order of their full path. This includes
                 // files left over from an earlier run that failed.
@@ -745,11 +745,11 @@ namespace CALRITRA.Applications.Maileva
                     i++;
                     if (i == localFilenames.Length)
                     {
-                        this.downloadAnUpdateProgressBar.Value = 100;
+                        this.Invoke(new MethodInvoker(delegate { this.downloadAnUpdateProgressBar.Value = 100; }));
                     }
                     else
                     {
-                        this.downloadAnUpdateProgressBar.Value = i * 100 / localFilenames.Length;
+                        this.Invoke(new MethodInvoker(delegate { this.downloadAnUpdateProgressBar.Value = i * 100 / localFilenames.Length; }));
                     }
                 }
 
@@ -907,8 +907,9 @@ namespace CALRITRA.Applications.Maileva
 
         /// <summary>
         /// Returns the text after "key=" up to the end of its line, with a trailing "\r" removed.
-        /// The key is searched from the section header onward. An empty section searches from the
-        /// start. A missing section, a missing key, or a value on a last line with no "\n" gives
+        /// The key is searched at the start of a line from the section header onward, so RFR is
+        /// not found inside CLIENT_RFR. An empty section searches from the first line break. A
+        /// missing section, a missing key, or a value on a last line with no "\n" gives
         /// defaultValue. Example: "[MESSAGE]\r\nRFR=123\r\n" with section "MESSAGE" and key "RFR"
         /// gives "123".
         /// </summary>
@@ -923,12 +924,12 @@ namespace CALRITRA.Applications.Maileva
             {
                 return defaultValue;
             }
-            int keyPosition = message.IndexOf(key + "=", sectionPosition);
+            int keyPosition = message.IndexOf("\n" + key + "=", sectionPosition);
             if (keyPosition == -1)
             {
                 return defaultValue;
             }
-            keyPosition = keyPosition + key.Length + 1;
+            keyPosition = keyPosition + key.Length + 2;
             int endlinePosition = message.IndexOf("\n", keyPosition);
             if (endlinePosition == -1)
             {
@@ -1021,6 +1022,8 @@ namespace CALRITRA.Applications.Maileva
                 m.Body = message;
 
                 email.Send(m);
+                m.Dispose();
+                email.Dispose();
             }
         }
 

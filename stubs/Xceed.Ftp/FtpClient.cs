@@ -137,6 +137,14 @@ namespace Xceed.Ftp
         }
 
         public void ChangeCurrentFolder(string folder) { expect(command("CWD " + folder), 250); }
+
+        /// <summary>Dossier courant du serveur (PWD), rendu sans ses guillemets : 257 "/a/b".</summary>
+        public string GetCurrentFolder()
+        {
+            string reply = command("PWD");
+            expect(reply, 257);
+            return Regex.Match(reply, "\"((?:[^\"]|\"\")*)\"").Groups[1].Value.Replace("\"\"", "\"");
+        }
         public void CreateFolder(string folder) { expect(command("MKD " + folder), 257); }
         public void DeleteFolder(string folder) { expect(command("RMD " + folder), 250); }
         public void DeleteFile(string fileName) { expect(command("DELE " + fileName), 250); }

@@ -76,7 +76,7 @@ namespace Maileva.Tests
         [Fact]
         public void ReportReadersTakeEachValueFromItsSection()
         {
-            const string report = "[IDENTIFIER]\r\nTYPE_SUIVI=NAC\r\n[MESSAGE]\r\nDUREE_ONLINE=12\r\nARCHIVAGE=YES\r\n"
+            const string report = "[IDENTIFIER]\r\nTYPE_SUIVI=NAC\r\n[MESSAGE]\r\nCLIENT_RFR=REQ1\r\nRFR=M-77\r\nDUREE_ONLINE=12\r\nARCHIVAGE=YES\r\n"
                 + "NAC_ERROR=Code=42 : adresse incomplète\r\n[PAPER_OPTIONS]\r\nPCOLOR_P=yes\r\n";
             using (Main main = new Main(false))
             {
@@ -84,6 +84,8 @@ namespace Maileva.Tests
                 Func<string, string, object> flag = (section, key) => Priv.Call(main, "getBooleanValueMailevaMessage", report, section, key);
                 Assert.Equal("NAC", text("IDENTIFIER", "TYPE_SUIVI", ""));
                 Assert.Equal("12", text("MESSAGE", "DUREE_ONLINE", "0"));
+                Assert.Equal("REQ1", text("MESSAGE", "CLIENT_RFR", ""));
+                Assert.Equal("M-77", text("MESSAGE", "RFR", ""));
                 Assert.Equal("?", text("MESSAGE", "TYPE_SUIVI", "?"));
                 Assert.Equal("C4", text("PAPER_OPTIONS", "PENVELOP", "C4"));
                 Assert.Equal("?", text("RECIP", "CLIENT_GID", "?"));
@@ -197,7 +199,7 @@ namespace Maileva.Tests
             FTPClient ftp = client(passive, "secret", 1, trace);
             ftp.SendFile(local, "/retour_CLI/a.txt");
             using (MemoryStream stream = new MemoryStream(new byte[] { 1, 2, 3 }))
-                ftp.SendStream(stream, "sub/b.bin");
+                ftp.SendStream(stream, "/retour_CLI/sub/b.bin");
             Assert.Equal(new[] { "/retour_CLI/a.txt" }, ftp.GetFolderFileNames("/retour_CLI/*"));
             Assert.True(ftp.FileExists("/retour_CLI/a.txt"));
             Assert.Equal(new FileInfo(local).Length, ftp.FileSize("/retour_CLI/a.txt"));
@@ -210,6 +212,12 @@ namespace Maileva.Tests
             Assert.True(ftp.FolderExists("/retour_CLI/sub"));
             ftp.DeleteFolder("/retour_CLI/sub");
             Assert.False(ftp.FolderExists("/retour_CLI/sub"));
+            // Chemins relatifs comme ceux de l'exécution : chacun part du dossier de connexion.
+            ftp.SendFile(local, "retour_REL/a.txt");
+            ftp.SendFile(local, "retour_REL/b.txt");
+            ftp.ReceiveFile("retour_REL/b.txt", back, true);
+            ftp.DeleteFile("retour_REL/b.txt");
+            Assert.Equal(new[] { "a.txt" }, Directory.GetFileSystemEntries(Path.Combine(root, "retour_REL")).Select(Path.GetFileName));
             ftp.Close();
             Assert.Contains("> STOR a.txt", File.ReadAllText(trace));
             Assert.Throws<FtpException>(() => client(passive, "mauvais", 1, ""));
@@ -231,6 +239,17 @@ namespace Maileva.Tests
             Assert.Equal("", Priv.Call(ftp, "getFolderName", "c.txt"));
             Assert.Equal("c.txt", Priv.Call(ftp, "getFileName", "c.txt"));
             Assert.Equal("", Priv.Call(ftp, "getFolderName", "/c.txt"));
+        }
+
+        [Fact]
+        public void TraceIsWrittenWhenTheConnectionWasDropped()
+        {
+            string trace = Path.GetTempFileName();
+            FTPClient ftp = client(true, "secret", 1, trace);
+            ftp.GetFolderFileNames("*");
+            server.Dispose();
+            ftp.Close();
+            Assert.Contains("> LIST", File.ReadAllText(trace));
         }
     }
 }

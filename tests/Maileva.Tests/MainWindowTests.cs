@@ -117,6 +117,14 @@ namespace Maileva.Tests
             click("ReloadData");
             Assert.Equal("2", panel("Lines"));
 
+            // Par date de réalisation, le dernier jour compte en entier (REQ2 réalisée le 5 à 9 h).
+            ((StateButtonTool)tools.Tools["ParameterDateRequest"]).Checked = false;
+            ((StateButtonTool)tools.Tools["ParameterDateOK"]).Checked = true;
+            click("ReloadData");
+            Assert.Equal("2", panel("Lines"));
+            ((StateButtonTool)tools.Tools["ParameterDateRequest"]).Checked = true;
+            ((StateButtonTool)tools.Tools["ParameterDateOK"]).Checked = false;
+
             Priv.Get<TextBox>(main, "uteParameterRecipient").Text = "rue d'Orléans";
             Priv.Call(main, "OnKeyDown", new KeyEventArgs(Keys.F5));
             Assert.Equal("1", panel("Lines"));
@@ -192,7 +200,11 @@ namespace Maileva.Tests
         {
             MailevaDataSet archive = new MailevaDataSet();
             archive.MAILEVA.Rows.Add(TestData.Request("REQ1", "DUPONT-01", new DateTime(2026, 3, 3), "AC").ItemArray);
-            archive.MAILEVA.Rows.Add(TestData.Request("REQ4", "LEROY-04", new DateTime(2025, 1, 2), "OK").ItemArray);
+            // Une demande pas encore réalisée : ni date de réalisation ni nombre de pages.
+            MailevaDataSet.MAILEVARow pending = TestData.Request("REQ4", "LEROY-04", new DateTime(2025, 1, 2), "AC");
+            pending["DateOK"] = DBNull.Value;
+            pending["NumberPages"] = DBNull.Value;
+            archive.MAILEVA.Rows.Add(pending.ItemArray);
             archive.WriteXml(file, System.Data.XmlWriteMode.WriteSchema);
             run("Restore", form => { });
             Assert.Equal(new[] { string.Format(Priv.Text("RestoreRequestsOK"), 1, file) }, Ui.Messages);
