@@ -22,7 +22,7 @@ namespace CALRITRA.Applications.Maileva
 {
     public partial class Main : Form
     {
-        private ProgressBarTool downloadAnUpdateProgressBar;
+        private ProgressBarTool downloadAndUpdateProgressBar;
         private Thread downloadAndUpdateThread;
         private bool automatic;
 
@@ -38,7 +38,7 @@ namespace CALRITRA.Applications.Maileva
 
             Configuration.Instance.Load();
 
-            downloadAnUpdateProgressBar = (ProgressBarTool)utmMain.Tools["DownloadAndUpdateProgressBar"];
+            downloadAndUpdateProgressBar = (ProgressBarTool)utmMain.Tools["DownloadAndUpdateProgressBar"];
 
             this.automatic = automatic;
 
@@ -141,7 +141,7 @@ namespace CALRITRA.Applications.Maileva
 
                 this.ulvDownloadAndUpdateLog.BringToFront();
 
-                this.startDownloadAnUpdate();
+                this.startDownloadAndUpdate();
             }
             else
             {
@@ -418,7 +418,7 @@ namespace CALRITRA.Applications.Maileva
                     }
                     break;
                 case "StartDownloadAndUpdate":
-                    this.startDownloadAnUpdate();
+                    this.startDownloadAndUpdate();
                     break;
                 case "CancelDownloadAndUpdate":
                     if (this.downloadAndUpdateThread != null && this.downloadAndUpdateThread.IsAlive)
@@ -474,13 +474,13 @@ namespace CALRITRA.Applications.Maileva
 
         #endregion
 
-        #region download an update
+        #region download and update
 
         /// <summary>
         /// Every tool except Cancel and the progress bar is disabled until the run ends. DoEvents
         /// lets the cleared log repaint before the worker thread starts.
         /// </summary>
-        private void startDownloadAnUpdate()
+        private void startDownloadAndUpdate()
         {
             foreach (ToolBase tool in this.utmMain.Tools)
             {
@@ -517,7 +517,7 @@ namespace CALRITRA.Applications.Maileva
                     tool.SharedProps.Enabled = true;
                 }
             }
-            this.downloadAnUpdateProgressBar.Value = 0;
+            this.downloadAndUpdateProgressBar.Value = 0;
             Application.DoEvents();
 
             this.Cursor = Cursors.Default;
@@ -539,7 +539,7 @@ namespace CALRITRA.Applications.Maileva
 
         private void downloadAndUpdate()
         {
-            StreamReader file = null;
+            StreamReader reader = null;
             FTPClient ftpClient = null;
             MailevaDataSet dts = null;
 
@@ -577,11 +577,11 @@ namespace CALRITRA.Applications.Maileva
 
                 int i = 0;
                 // With no remote file the loop is skipped, and the log reports 0 files downloaded.
-                foreach (string file1 in remoteFilenames)
+                foreach (string remoteFilename in remoteFilenames)
                 {
-                    this.logDownloadAndUpdate("", "Téléchargement du fichier " + file1 + " vers " + Application.CommonAppDataPath, null);
+                    this.logDownloadAndUpdate("", "Téléchargement du fichier " + remoteFilename + " vers " + Application.CommonAppDataPath, null);
 
-                    ftpClient.ReceiveFile(file1, this.getLocalFilePath(Application.CommonAppDataPath + "\\" + folderFTP, file1), true);
+                    ftpClient.ReceiveFile(remoteFilename, this.getLocalFilePath(Application.CommonAppDataPath + "\\" + folderFTP, remoteFilename), true);
 
                     this.lastLogDownloadAndUpdateOK();
 
@@ -589,19 +589,19 @@ namespace CALRITRA.Applications.Maileva
 
                     // The remote file is deleted right after its download. From then on the local
                     // copy in the application data folder is the only one until it is imported.
-                    ftpClient.DeleteFile(file1);
+                    ftpClient.DeleteFile(remoteFilename);
 
                     this.lastLogDownloadAndUpdateOK();
 
                     i++;
                     if (i == remoteFilenames.Count)
                     {
-                        this.Invoke(new MethodInvoker(delegate { this.downloadAnUpdateProgressBar.Value = 100; }));
+                        this.Invoke(new MethodInvoker(delegate { this.downloadAndUpdateProgressBar.Value = 100; }));
                     }
                     else
                     {
                         // Integer percentage of files handled. For example, 1 of 3 files gives 33.
-                        this.Invoke(new MethodInvoker(delegate { this.downloadAnUpdateProgressBar.Value = i * 100 / remoteFilenames.Count; }));
+                        this.Invoke(new MethodInvoker(delegate { this.downloadAndUpdateProgressBar.Value = i * 100 / remoteFilenames.Count; }));
                     }
                 }
 
@@ -614,20 +614,20 @@ namespace CALRITRA.Applications.Maileva
                 dts = new MailevaDataSet();
 
                 i = 0;
-                this.Invoke(new MethodInvoker(delegate { this.downloadAnUpdateProgressBar.Value = 0; }));
+                this.Invoke(new MethodInvoker(delegate { this.downloadAndUpdateProgressBar.Value = 0; }));
                 string[] localFilenames = Directory.GetFiles(Application.CommonAppDataPath + "\\" + folderFTP);
                 // Local files are imported in ordinal order of their full path. This includes
                 // files left over from an earlier run that failed.
-                foreach (string file2 in from s in localFilenames orderby s select s)
+                foreach (string localFilename in from s in localFilenames orderby s select s)
                 {
-                    this.logDownloadAndUpdate("Import", "Lecture du fichier <" + file2 + ">", null);
+                    this.logDownloadAndUpdate("Import", "Lecture du fichier <" + localFilename + ">", null);
 
-                    file = new StreamReader(file2, Encoding.GetEncoding(28591));
-                    string message = file.ReadToEnd();
-                    file.Close();
-                    file.Dispose();
+                    reader = new StreamReader(localFilename, Encoding.GetEncoding(28591));
+                    string message = reader.ReadToEnd();
+                    reader.Close();
+                    reader.Dispose();
                     // Cleared so the finally block does not close a reader that is already closed.
-                    file = null;
+                    reader = null;
 
                     this.lastLogDownloadAndUpdateOK();
 
@@ -739,17 +739,17 @@ namespace CALRITRA.Applications.Maileva
                     // so the next run imports it again through the update path, since the request
                     // now exists.
                     this.logDownloadAndUpdate("", "Suppression du fichier", null);
-                    File.Delete(file2);
+                    File.Delete(localFilename);
                     this.lastLogDownloadAndUpdateOK();
 
                     i++;
                     if (i == localFilenames.Length)
                     {
-                        this.Invoke(new MethodInvoker(delegate { this.downloadAnUpdateProgressBar.Value = 100; }));
+                        this.Invoke(new MethodInvoker(delegate { this.downloadAndUpdateProgressBar.Value = 100; }));
                     }
                     else
                     {
-                        this.Invoke(new MethodInvoker(delegate { this.downloadAnUpdateProgressBar.Value = i * 100 / localFilenames.Length; }));
+                        this.Invoke(new MethodInvoker(delegate { this.downloadAndUpdateProgressBar.Value = i * 100 / localFilenames.Length; }));
                     }
                 }
 
@@ -781,10 +781,10 @@ namespace CALRITRA.Applications.Maileva
                 {
                     dts.Dispose();
                 }
-                if (file != null)
+                if (reader != null)
                 {
-                    file.Close();
-                    file.Dispose();
+                    reader.Close();
+                    reader.Dispose();
                 }
                 // Runs on the UI thread whether the run succeeded, failed or was stopped. It
                 // re-enables the tools and, in automatic mode, closes the form.
@@ -856,7 +856,7 @@ namespace CALRITRA.Applications.Maileva
 
         private void ftpTransferProgressChanged(int percent)
         {
-            this.downloadAnUpdateProgressBar.Value = percent;
+            this.downloadAndUpdateProgressBar.Value = percent;
             Application.DoEvents();
         }
 
@@ -1009,21 +1009,21 @@ namespace CALRITRA.Applications.Maileva
         {
             if (Configuration.Instance.SMTPServer != "")
             {
-                SmtpClient email = new SmtpClient(Configuration.Instance.SMTPServer, Configuration.Instance.SMTPPort);
+                SmtpClient smtpClient = new SmtpClient(Configuration.Instance.SMTPServer, Configuration.Instance.SMTPPort);
                 if (Configuration.Instance.SMTPUser != "")
                 {
-                    email.Credentials = new NetworkCredential(Configuration.Instance.SMTPUser, Configuration.Instance.SMTPPassword);
+                    smtpClient.Credentials = new NetworkCredential(Configuration.Instance.SMTPUser, Configuration.Instance.SMTPPassword);
                 }
-                email.DeliveryMethod = SmtpDeliveryMethod.Network;
+                smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
 
-                MailMessage m = new MailMessage(Configuration.Instance.SenderEmails, Configuration.Instance.RecipientsErrors);
-                m.BodyEncoding = Encoding.Default;
+                MailMessage mailMessage = new MailMessage(Configuration.Instance.SenderEmails, Configuration.Instance.RecipientsErrors);
+                mailMessage.BodyEncoding = Encoding.Default;
 
-                m.Body = message;
+                mailMessage.Body = message;
 
-                email.Send(m);
-                m.Dispose();
-                email.Dispose();
+                smtpClient.Send(mailMessage);
+                mailMessage.Dispose();
+                smtpClient.Dispose();
             }
         }
 
