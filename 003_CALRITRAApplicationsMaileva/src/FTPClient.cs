@@ -18,7 +18,7 @@ namespace CALRITRA.Applications.Maileva {
         private int timeout = -1;
         private short attempts = 1;
 
-        private string proxyHotsname = "";
+        private string proxyHostName = "";
         private int proxyPort = 80;
         private string proxyUserName = "";
         private string proxyPassword = "";
@@ -51,7 +51,7 @@ namespace CALRITRA.Applications.Maileva {
             this.timeout = timeout;
             this.attempts = attempts;
             this.logFile = logFile;
-            this.proxyHotsname = proxyHostName;
+            this.proxyHostName = proxyHostName;
             // A proxy port of 0 keeps the default 80.
             if (proxyPort != 0) {
                 this.proxyPort = proxyPort;
@@ -95,8 +95,8 @@ namespace CALRITRA.Applications.Maileva {
         }
 
         public string ProxyHostname {
-            get { return proxyHotsname; }
-            set { proxyHotsname = value; }
+            get { return proxyHostName; }
+            set { proxyHostName = value; }
         }
 
         public int ProxyPort {
@@ -127,20 +127,18 @@ namespace CALRITRA.Applications.Maileva {
             }
             // A proxy is attached only to a client that has none yet, and only when a non-blank
             // host is set. A blank proxy user name selects the unauthenticated proxy.
-            if (this.ftpClient.Proxy == null && proxyHotsname.Trim() != "") {
+            if (this.ftpClient.Proxy == null && proxyHostName.Trim() != "") {
                 if (proxyUserName.Trim() == "") {
-                    this.ftpClient.Proxy = new HttpProxyClient(proxyHotsname, proxyPort);
+                    this.ftpClient.Proxy = new HttpProxyClient(proxyHostName, proxyPort);
                 }
                 else {
-                    this.ftpClient.Proxy = new HttpProxyClient(proxyHotsname, proxyPort, proxyUserName, proxyPassword);
+                    this.ftpClient.Proxy = new HttpProxyClient(proxyHostName, proxyPort, proxyUserName, proxyPassword);
                 }
             }
 
             this.ftpClient.Connect(hostName, port);
             // Login is skipped only when all three state flags are already set.
-            if ((this.ftpClient.State & (FtpConnectionState.Authenticated | FtpConnectionState.Connected | FtpConnectionState.LoggedOn)) == (FtpConnectionState.Authenticated | FtpConnectionState.Connected | FtpConnectionState.LoggedOn)) {
-            }
-            else {
+            if ((this.ftpClient.State & (FtpConnectionState.Authenticated | FtpConnectionState.Connected | FtpConnectionState.LoggedOn)) != (FtpConnectionState.Authenticated | FtpConnectionState.Connected | FtpConnectionState.LoggedOn)) {
                 this.ftpClient.Login(userName, password);
             }
             this.homeFolder = this.ftpClient.GetCurrentFolder();
@@ -225,8 +223,7 @@ namespace CALRITRA.Applications.Maileva {
                 this.ftpClient.ChangeCurrentFolder(this.getFolderName(fileName));
             }
             FtpItemInfoList items = this.ftpClient.GetFolderContents(this.getFileName(fileName));
-            bool exists = (items.Count > 0);
-            return exists;
+            return items.Count > 0;
         }
         public long FileSize(string fileName) {
             if (this.getFolderName(fileName) != "") {
