@@ -181,7 +181,7 @@ namespace CALRITRA.Applications.Maileva
             }
 
             // Propriétés de connexion
-            cboDataBaseProvider.SelectedIndex = int.Parse(((int)MailevaDataBase.Provider).ToString("d"));
+            cboDataBaseProvider.SelectedIndex = (int)MailevaDataBase.Provider;
             switch (MailevaDataBase.Provider)
             {
                 case MailevaDataBaseProvider.Access:

@@ -631,13 +631,13 @@ namespace CALRITRA.Applications.Maileva {
         public static bool RequestExist(string ID) {
             DbConnection connection = null;
             DbCommand command = null;
-            bool request = false;
+            bool exists = false;
             try {
                 connection = Connection;
                 connection.Open();
                 command = connection.CreateCommand();
                 command.CommandText = "SELECT 'X' FROM MAILEVA WHERE ID = '" + ("" + ID).Replace("'", "''") + "'";
-                request = (command.ExecuteScalar() != null);
+                exists = (command.ExecuteScalar() != null);
             } finally {
                 if (command != null) command.Dispose();
                 if (connection != null) { 
@@ -645,7 +645,7 @@ namespace CALRITRA.Applications.Maileva {
                     connection.Dispose(); 
                 }
             }
-            return request;
+            return exists;
         }
         /// <summary>
         /// Column names and order come from the dataset table, so every dataset column must exist
