@@ -146,7 +146,7 @@ namespace CALRITRA.UI.UserContext
         /// </summary>
         public static void CryptAndSave(string name, string value)
         {
-            setParameter(name, ProtectedData.Protect(Encoding.Default.GetBytes(value), optionnalEntropy, DataProtectionScope.CurrentUser));
+            setParameter(name, ProtectedData.Protect(Encoding.Default.GetBytes(value), optionalEntropy, DataProtectionScope.CurrentUser));
 
             if (saveSettings)
                 CALRITRA.UI.UserContext.Properties.Settings.Default.Save();
@@ -156,7 +156,7 @@ namespace CALRITRA.UI.UserContext
         /// Extra entropy passed to Protect and Unprotect. Changing it makes every value saved
         /// earlier unreadable.
         /// </summary>
-        private static byte[] optionnalEntropy = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
+        private static byte[] optionalEntropy = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
 
         private static bool saveSettings = true;
 
@@ -315,7 +315,7 @@ namespace CALRITRA.UI.UserContext
             // A value never stored comes back as the null default and yields "", the same as the
             // Shift case.
             if (encryptedData != null)
-                return Encoding.Default.GetString(ProtectedData.Unprotect(encryptedData, optionnalEntropy, DataProtectionScope.CurrentUser));
+                return Encoding.Default.GetString(ProtectedData.Unprotect(encryptedData, optionalEntropy, DataProtectionScope.CurrentUser));
             else
                 return "";
         }
@@ -796,7 +796,7 @@ namespace CALRITRA.UI.UserContext
 
 
         /// <summary>
-        /// Sauve un gridviewLoef ultrawin
+        /// Sauve un UltraGridLayout ultrawin
         /// </summary>
         /// <param name="objet">Grille ultrawin</param>
         private static void saveUltraGridLayout(object objet)
@@ -805,7 +805,7 @@ namespace CALRITRA.UI.UserContext
         }
 
         /// <summary>
-        /// Sauve un gridviewLoef ultrawin
+        /// Sauve un UltraGridLayout ultrawin
         /// </summary>
         /// <param name="objet">Grille ultrawin</param>
         private static void saveUltraGridLayout(string name, object objet)
@@ -821,7 +821,7 @@ namespace CALRITRA.UI.UserContext
         }
 
         /// <summary>
-        /// Restaure un gridviewLoef ultrawin
+        /// Restaure un UltraGridLayout ultrawin
         /// </summary>
         /// <param name="objet">Grille ultrawin</param>
         private static void restoreUltraGridLayout(object objet)
@@ -830,7 +830,7 @@ namespace CALRITRA.UI.UserContext
         }
 
         /// <summary>
-        /// Restaure un gridviewLoef ultrawin
+        /// Restaure un UltraGridLayout ultrawin
         /// </summary>
         /// <param name="objet">Grille ultrawin</param>
         private static void restoreUltraGridLayout(string name, object objet)
@@ -913,7 +913,7 @@ namespace CALRITRA.UI.UserContext
                 StreamWriter sw = new StreamWriter(userConfigDataPath + "\\" + name);
 
                 System.Reflection.MethodInfo m = objet.GetType().GetMethod("SaveLayoutFile", new Type[] { typeof(Stream) });
-                m.Invoke(objet, new object[] { (Stream)sw.BaseStream });
+                m.Invoke(objet, new object[] { sw.BaseStream });
 
                 sw.Close();
             }
@@ -934,7 +934,7 @@ namespace CALRITRA.UI.UserContext
                 using (StreamReader sr = new StreamReader(userConfigDataPath + "\\" + name))
                 {
                     System.Reflection.MethodInfo m = objet.GetType().GetMethod("LoadLayoutFile", new Type[] { typeof(Stream) });
-                    m.Invoke(objet, new object[] { (Stream)sr.BaseStream });
+                    m.Invoke(objet, new object[] { sr.BaseStream });
 
                     sr.Close();
                 }

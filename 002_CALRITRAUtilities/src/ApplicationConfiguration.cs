@@ -66,7 +66,7 @@ namespace CALRITRA.Utilities
         /// </summary>
         private void initialiser()
         {
-            this.serialNumber = ApplicationConfiguration.lastSerialNumber = ApplicationConfiguration.lastSerialNumber + 1;
+            this.serialNumber = ++ApplicationConfiguration.lastSerialNumber;
             this.filePath = Application.ExecutablePath + ".configuration";
 
             ApplicationConfiguration.instance = this;
@@ -197,7 +197,7 @@ namespace CALRITRA.Utilities
         {
             bool resultat = true;
 
-            XmlSerializer seriliseur;
+            XmlSerializer serialiseur;
             TextWriter fluxEcriture = null;
             Dictionary<string, string> proprietesCryptees = new Dictionary<string, string>();
 
@@ -216,9 +216,9 @@ namespace CALRITRA.Utilities
 
             try
             {
-                seriliseur = new XmlSerializer(this.GetType());
+                serialiseur = new XmlSerializer(this.GetType());
                 fluxEcriture = new StreamWriter(this.filePath);
-                seriliseur.Serialize(fluxEcriture, this);
+                serialiseur.Serialize(fluxEcriture, this);
             }
             finally
             {
@@ -255,7 +255,7 @@ namespace CALRITRA.Utilities
         {
             bool resultat = true;
  
-            XmlSerializer seriliseur;
+            XmlSerializer serialiseur;
             FileStream fluxLecture = null;
 
             try
@@ -263,11 +263,11 @@ namespace CALRITRA.Utilities
                 FileInfo fileInfo = new FileInfo(filePath);
                 if (fileInfo.Exists)
                 {
-                    seriliseur = new XmlSerializer(this.GetType());
+                    serialiseur = new XmlSerializer(this.GetType());
                     fluxLecture = fileInfo.OpenRead();
                     XmlReaderSettings parametresLecture = new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null };
                     object tmpInstance = ApplicationConfiguration.instance;
-                    ApplicationConfiguration loadedConfiguration = (ApplicationConfiguration) seriliseur.Deserialize(XmlReader.Create(fluxLecture, parametresLecture)); 
+                    ApplicationConfiguration loadedConfiguration = (ApplicationConfiguration) serialiseur.Deserialize(XmlReader.Create(fluxLecture, parametresLecture)); 
                     ApplicationConfiguration.instance = tmpInstance;
 
                     foreach (string p in loadedConfiguration)

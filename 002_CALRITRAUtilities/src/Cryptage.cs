@@ -47,7 +47,7 @@ namespace CALRITRA.Utilities
 			{
 				if (algo != null)
 				{
-					((IDisposable)algo).Dispose();
+					algo.Dispose();
 				}
 			}
 		}
