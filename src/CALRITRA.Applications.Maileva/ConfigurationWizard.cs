@@ -267,7 +267,7 @@ namespace CALRITRA.Applications.Maileva
         /// </summary>
         /// <param name="sender">Objet qui a déclenché l'événement</param>
         /// <param name="e">Paramètre l'événement</param>
-        private void step1PropertieChanges(object sender, EventArgs e)
+        private void step1PropertyChanged(object sender, EventArgs e)
         {
             btnNext.Enabled = false;
             step1NextEnabled = false;
@@ -516,7 +516,7 @@ namespace CALRITRA.Applications.Maileva
         /// </summary>
         /// <param name="sender">Objet qui a déclenché l'événement</param>
         /// <param name="e">Paramètre l'événement</param>
-        private void step2PropertieChanges(object sender, EventArgs e)
+        private void step2PropertyChanged(object sender, EventArgs e)
         {
             // Editing the client code does not discard a passed FTP test. Next is enabled when the
             // code is non-empty and the last test passed. An edit to any other field wired here
@@ -607,7 +607,7 @@ namespace CALRITRA.Applications.Maileva
         /// </summary>
         /// <param name="sender">Objet qui a déclenché l'événement</param>
         /// <param name="e">Paramètre l'événement</param>
-        private void step3PropertieChanges(object sender, EventArgs e)
+        private void step3PropertyChanged(object sender, EventArgs e)
         {
             // Editing the recipients keeps the SMTP test result. Editing the server, port, user,
             // password or sender resets it. Finish requires either a blank recipient list or a
@@ -1137,7 +1137,7 @@ namespace CALRITRA.Applications.Maileva
             this.cboSQLServerDataBase.Name = "cboSQLServerDataBase";
             this.cboSQLServerDataBase.Size = new System.Drawing.Size(373, 23);
             this.cboSQLServerDataBase.TabIndex = 4;
-            this.cboSQLServerDataBase.SelectedIndexChanged += new System.EventHandler(this.step1PropertieChanges);
+            this.cboSQLServerDataBase.SelectedIndexChanged += new System.EventHandler(this.step1PropertyChanged);
             this.cboSQLServerDataBase.Click += new System.EventHandler(this.cboSQLServerDataBase_Click);
             // 
             // lblSQLServerName
@@ -1169,7 +1169,7 @@ namespace CALRITRA.Applications.Maileva
             this.cboSQLServerName.Name = "cboSQLServerName";
             this.cboSQLServerName.Size = new System.Drawing.Size(373, 23);
             this.cboSQLServerName.TabIndex = 1;
-            this.cboSQLServerName.SelectedIndexChanged += new System.EventHandler(this.step1PropertieChanges);
+            this.cboSQLServerName.SelectedIndexChanged += new System.EventHandler(this.step1PropertyChanged);
             this.cboSQLServerName.Click += new System.EventHandler(this.cboSQLServerName_Click);
             // 
             // groupBox1
@@ -1228,7 +1228,7 @@ namespace CALRITRA.Applications.Maileva
             this.txtSQLServerPassword.PasswordChar = '*';
             this.txtSQLServerPassword.Size = new System.Drawing.Size(351, 23);
             this.txtSQLServerPassword.TabIndex = 5;
-            this.txtSQLServerPassword.TextChanged += new System.EventHandler(this.step1PropertieChanges);
+            this.txtSQLServerPassword.TextChanged += new System.EventHandler(this.step1PropertyChanged);
             // 
             // rdbSQLServerWindowsAuthentication
             // 
@@ -1242,7 +1242,7 @@ namespace CALRITRA.Applications.Maileva
             this.rdbSQLServerWindowsAuthentication.TabStop = true;
             this.rdbSQLServerWindowsAuthentication.Text = "Utiliser l'authentification Windows";
             this.rdbSQLServerWindowsAuthentication.UseVisualStyleBackColor = true;
-            this.rdbSQLServerWindowsAuthentication.CheckedChanged += new System.EventHandler(this.step1PropertieChanges);
+            this.rdbSQLServerWindowsAuthentication.CheckedChanged += new System.EventHandler(this.step1PropertyChanged);
             // 
             // rdbSQLServerNativeAuthentication
             // 
@@ -1255,7 +1255,7 @@ namespace CALRITRA.Applications.Maileva
             this.rdbSQLServerNativeAuthentication.TabStop = true;
             this.rdbSQLServerNativeAuthentication.Text = "Utiliser l'authentification SQL Server";
             this.rdbSQLServerNativeAuthentication.UseVisualStyleBackColor = true;
-            this.rdbSQLServerNativeAuthentication.CheckedChanged += new System.EventHandler(this.step1PropertieChanges);
+            this.rdbSQLServerNativeAuthentication.CheckedChanged += new System.EventHandler(this.step1PropertyChanged);
             // 
             // txtSQLServerUser
             // 
@@ -1265,7 +1265,7 @@ namespace CALRITRA.Applications.Maileva
             this.txtSQLServerUser.Name = "txtSQLServerUser";
             this.txtSQLServerUser.Size = new System.Drawing.Size(351, 23);
             this.txtSQLServerUser.TabIndex = 3;
-            this.txtSQLServerUser.TextChanged += new System.EventHandler(this.step1PropertieChanges);
+            this.txtSQLServerUser.TextChanged += new System.EventHandler(this.step1PropertyChanged);
             // 
             // lblSQLServerUser
             // 
@@ -1433,7 +1433,7 @@ namespace CALRITRA.Applications.Maileva
             this.txtAccessFileName.ReadOnly = true;
             this.txtAccessFileName.Size = new System.Drawing.Size(394, 23);
             this.txtAccessFileName.TabIndex = 1;
-            this.txtAccessFileName.TextChanged += new System.EventHandler(this.step1PropertieChanges);
+            this.txtAccessFileName.TextChanged += new System.EventHandler(this.step1PropertyChanged);
             // 
             // groupBox3
             // 
@@ -1476,7 +1476,7 @@ namespace CALRITRA.Applications.Maileva
             this.txtAccessPassword.PasswordChar = '*';
             this.txtAccessPassword.Size = new System.Drawing.Size(351, 23);
             this.txtAccessPassword.TabIndex = 3;
-            this.txtAccessPassword.TextChanged += new System.EventHandler(this.step1PropertieChanges);
+            this.txtAccessPassword.TextChanged += new System.EventHandler(this.step1PropertyChanged);
             // 
             // lblAccessUser
             // 
@@ -1495,7 +1495,7 @@ namespace CALRITRA.Applications.Maileva
             this.txtAccessUser.Name = "txtAccessUser";
             this.txtAccessUser.Size = new System.Drawing.Size(351, 23);
             this.txtAccessUser.TabIndex = 1;
-            this.txtAccessUser.TextChanged += new System.EventHandler(this.step1PropertieChanges);
+            this.txtAccessUser.TextChanged += new System.EventHandler(this.step1PropertyChanged);
             // 
             // lblAccessPassword
             // 
@@ -1542,7 +1542,7 @@ namespace CALRITRA.Applications.Maileva
             this.txtOracleServerName.Name = "txtOracleServerName";
             this.txtOracleServerName.Size = new System.Drawing.Size(376, 23);
             this.txtOracleServerName.TabIndex = 1;
-            this.txtOracleServerName.TextChanged += new System.EventHandler(this.step1PropertieChanges);
+            this.txtOracleServerName.TextChanged += new System.EventHandler(this.step1PropertyChanged);
             // 
             // groupBox2
             // 
@@ -1585,7 +1585,7 @@ namespace CALRITRA.Applications.Maileva
             this.txtOraclePassword.PasswordChar = '*';
             this.txtOraclePassword.Size = new System.Drawing.Size(351, 23);
             this.txtOraclePassword.TabIndex = 3;
-            this.txtOraclePassword.TextChanged += new System.EventHandler(this.step1PropertieChanges);
+            this.txtOraclePassword.TextChanged += new System.EventHandler(this.step1PropertyChanged);
             // 
             // lblOracleUser
             // 
@@ -1604,7 +1604,7 @@ namespace CALRITRA.Applications.Maileva
             this.txtOracleUser.Name = "txtOracleUser";
             this.txtOracleUser.Size = new System.Drawing.Size(351, 23);
             this.txtOracleUser.TabIndex = 1;
-            this.txtOracleUser.TextChanged += new System.EventHandler(this.step1PropertieChanges);
+            this.txtOracleUser.TextChanged += new System.EventHandler(this.step1PropertyChanged);
             // 
             // lblOraclePassword
             // 
@@ -1750,7 +1750,7 @@ namespace CALRITRA.Applications.Maileva
             this.txtFTPServer.Name = "txtFTPServer";
             this.txtFTPServer.Size = new System.Drawing.Size(200, 23);
             this.txtFTPServer.TabIndex = 0;
-            this.txtFTPServer.TextChanged += new System.EventHandler(this.step2PropertieChanges);
+            this.txtFTPServer.TextChanged += new System.EventHandler(this.step2PropertyChanged);
             // 
             // label9
             // 
@@ -1783,7 +1783,7 @@ namespace CALRITRA.Applications.Maileva
             0,
             0,
             0});
-            this.nudFTPPort.ValueChanged += new System.EventHandler(this.step2PropertieChanges);
+            this.nudFTPPort.ValueChanged += new System.EventHandler(this.step2PropertyChanged);
             // 
             // label10
             // 
@@ -1811,7 +1811,7 @@ namespace CALRITRA.Applications.Maileva
             this.txtFTPUser.Name = "txtFTPUser";
             this.txtFTPUser.Size = new System.Drawing.Size(100, 23);
             this.txtFTPUser.TabIndex = 2;
-            this.txtFTPUser.TextChanged += new System.EventHandler(this.step2PropertieChanges);
+            this.txtFTPUser.TextChanged += new System.EventHandler(this.step2PropertyChanged);
             // 
             // txtFTPPassword
             // 
@@ -1820,7 +1820,7 @@ namespace CALRITRA.Applications.Maileva
             this.txtFTPPassword.Size = new System.Drawing.Size(100, 23);
             this.txtFTPPassword.TabIndex = 3;
             this.txtFTPPassword.UseSystemPasswordChar = true;
-            this.txtFTPPassword.TextChanged += new System.EventHandler(this.step2PropertieChanges);
+            this.txtFTPPassword.TextChanged += new System.EventHandler(this.step2PropertyChanged);
             // 
             // chkFTPUsePassive
             // 
@@ -1833,7 +1833,7 @@ namespace CALRITRA.Applications.Maileva
             this.chkFTPUsePassive.TabIndex = 4;
             this.chkFTPUsePassive.Text = "Mode passif";
             this.chkFTPUsePassive.UseVisualStyleBackColor = true;
-            this.chkFTPUsePassive.CheckedChanged += new System.EventHandler(this.step2PropertieChanges);
+            this.chkFTPUsePassive.CheckedChanged += new System.EventHandler(this.step2PropertyChanged);
             // 
             // nudFTPTimeout
             // 
@@ -1856,7 +1856,7 @@ namespace CALRITRA.Applications.Maileva
             0,
             0,
             -2147483648});
-            this.nudFTPTimeout.ValueChanged += new System.EventHandler(this.step2PropertieChanges);
+            this.nudFTPTimeout.ValueChanged += new System.EventHandler(this.step2PropertyChanged);
             // 
             // label12
             // 
@@ -1921,7 +1921,7 @@ namespace CALRITRA.Applications.Maileva
             this.txtClientID.Name = "txtClientID";
             this.txtClientID.Size = new System.Drawing.Size(100, 23);
             this.txtClientID.TabIndex = 6;
-            this.txtClientID.TextChanged += new System.EventHandler(this.step2PropertieChanges);
+            this.txtClientID.TextChanged += new System.EventHandler(this.step2PropertyChanged);
             // 
             // label27
             // 
@@ -2141,7 +2141,7 @@ namespace CALRITRA.Applications.Maileva
             this.txtSMTPServer.Name = "txtSMTPServer";
             this.txtSMTPServer.Size = new System.Drawing.Size(200, 23);
             this.txtSMTPServer.TabIndex = 14;
-            this.txtSMTPServer.TextChanged += new System.EventHandler(this.step3PropertieChanges);
+            this.txtSMTPServer.TextChanged += new System.EventHandler(this.step3PropertyChanged);
             // 
             // nudSMTPPort
             // 
@@ -2164,7 +2164,7 @@ namespace CALRITRA.Applications.Maileva
             0,
             0,
             0});
-            this.nudSMTPPort.ValueChanged += new System.EventHandler(this.step3PropertieChanges);
+            this.nudSMTPPort.ValueChanged += new System.EventHandler(this.step3PropertyChanged);
             // 
             // txtSMTPUser
             // 
@@ -2172,7 +2172,7 @@ namespace CALRITRA.Applications.Maileva
             this.txtSMTPUser.Name = "txtSMTPUser";
             this.txtSMTPUser.Size = new System.Drawing.Size(100, 23);
             this.txtSMTPUser.TabIndex = 16;
-            this.txtSMTPUser.TextChanged += new System.EventHandler(this.step3PropertieChanges);
+            this.txtSMTPUser.TextChanged += new System.EventHandler(this.step3PropertyChanged);
             // 
             // txtSMTPPassword
             // 
@@ -2181,7 +2181,7 @@ namespace CALRITRA.Applications.Maileva
             this.txtSMTPPassword.Size = new System.Drawing.Size(100, 23);
             this.txtSMTPPassword.TabIndex = 17;
             this.txtSMTPPassword.UseSystemPasswordChar = true;
-            this.txtSMTPPassword.TextChanged += new System.EventHandler(this.step3PropertieChanges);
+            this.txtSMTPPassword.TextChanged += new System.EventHandler(this.step3PropertyChanged);
             // 
             // llblSMTPTest
             // 
@@ -2226,7 +2226,7 @@ namespace CALRITRA.Applications.Maileva
             this.txtRecipientsErrors.Name = "txtRecipientsErrors";
             this.txtRecipientsErrors.Size = new System.Drawing.Size(362, 23);
             this.txtRecipientsErrors.TabIndex = 23;
-            this.txtRecipientsErrors.TextChanged += new System.EventHandler(this.step3PropertieChanges);
+            this.txtRecipientsErrors.TextChanged += new System.EventHandler(this.step3PropertyChanged);
             // 
             // label25
             // 
@@ -2256,7 +2256,7 @@ namespace CALRITRA.Applications.Maileva
             this.txtSenderEmails.Name = "txtSenderEmails";
             this.txtSenderEmails.Size = new System.Drawing.Size(362, 23);
             this.txtSenderEmails.TabIndex = 26;
-            this.txtSenderEmails.TextChanged += new System.EventHandler(this.step3PropertieChanges);
+            this.txtSenderEmails.TextChanged += new System.EventHandler(this.step3PropertyChanged);
             // 
             // ofdAccessFileName
             // 
